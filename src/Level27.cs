@@ -1,0 +1,344 @@
+using UnityEngine;
+
+/// <summary>
+/// Same flow as the other levels, with its own timetable and saved keys "Stars27" and "3Stars27".
+/// </summary>
+public class Level27 : MonoBehaviour 
+{
+	public GameObject Grid;
+	public Ships1A Ship1A;
+	public Ships2A Ship2A;
+	public Ships3A Ship3A;
+	public Ships4A Ship4A;
+	public Ships5A Ship5A;
+	public Ships6A Ship6A;
+	public Ships7A Ship7A;
+	public Ships8A Ship8A;
+
+	public Ships1A Ship1A2;
+	public Ships2A Ship2A2;
+	public Ships3A Ship3A2;
+	public Ships4A Ship4A2;
+	public Ships5A Ship5A2;
+	public Ships6A Ship6A2;
+	public Ships7A Ship7A2;
+	public Ships8A Ship8A2;
+
+	public Ships1A Ship1A3;
+	public Ships2A Ship2A3;
+	public Ships3A Ship3A3;
+	public Ships4A Ship4A3;
+	public Ships5A Ship5A3;
+	public Ships6A Ship6A3;
+	public Ships7A Ship7A3;
+	public Ships8A Ship8A3;
+
+	public Ships1B Ship1B;
+	public Ships2B Ship2B;
+	public Ships3B Ship3B;
+	public Ships4B Ship4B;
+	public Ships5B Ship5B;
+	public Ships6B Ship6B;
+	public Ships7B Ship7B;
+	public Ships8B Ship8B;
+
+	public Ships1B Ship1B2;
+	public Ships2B Ship2B2;
+	public Ships3B Ship3B2;
+	public Ships4B Ship4B2;
+	public Ships5B Ship5B2;
+	public Ships6B Ship6B2;
+	public Ships7B Ship7B2;
+	public Ships8B Ship8B2;
+
+	public Ships1B Ship1B3;
+	public Ships2B Ship2B3;
+	public Ships3B Ship3B3;
+	public Ships4B Ship4B3;
+	public Ships5B Ship5B3;
+	public Ships6B Ship6B3;
+	public Ships7B Ship7B3;
+	public Ships8B Ship8B3;
+
+	public Ships1D Ship1D;
+	public Ships2D Ship2D;
+	public Ships3D Ship3D;
+	public Ships4D Ship4D;
+	public Ships5D Ship5D;
+	public Ships6D Ship6D;
+	public Ships7D Ship7D;
+	public Ships8D Ship8D;
+
+	public Ships1D Ship1D2;
+	public Ships2D Ship2D2;
+	public Ships3D Ship3D2;
+	public Ships4D Ship4D2;
+	public Ships5D Ship5D2;
+	public Ships6D Ship6D2;
+	public Ships7D Ship7D2;
+	public Ships8D Ship8D2;
+
+	public Ships1D Ship1D3;
+	public Ships2D Ship2D3;
+	public Ships3D Ship3D3;
+	public Ships4D Ship4D3;
+	public Ships5D Ship5D3;
+	public Ships6D Ship6D3;
+	public Ships7D Ship7D3;
+	public Ships8D Ship8D3;
+
+	public Head Head;
+	public Counter Counter;
+	public Pause Pause;
+	public Animator animFadeIN;
+	public Animator animFadeOUT;
+	public Animator animLoadIN;
+	public Animator animLoadOUT;
+	public Animator anim3;
+	public Animator anim2;
+	public Animator anim1;
+	public Animator anim3Fly;
+	public Animator anim2Fly;
+	public Animator anim1Fly;
+	public Animator animSmash;
+	public Animator animVictory;
+	public bool Victory;
+	public bool TouchEnabled;
+	public Animator animStar1;
+	public Animator animStar2;
+	public Animator animStar3;
+	public Animator animTap;
+	public Animator animTap2;
+	public int Stars;
+
+
+	private void Start ()
+	{
+		// Resets the shared "Victory" pref so the victory animator does not start in the won state
+		// carried over from an earlier level.
+		PlayerPrefs.SetInt("Victory", 0);
+		Time.timeScale = 1;
+		TouchEnabled = false;
+		animFadeIN.Play("FadeIN");
+		animLoadIN.Play("LoadIN");
+		
+		// All delays count from scene start in scaled time; the countdown starts at one second and
+		// the first ship at four.
+		Invoke ("Countdown", 1);
+
+		// From four to eleven seconds a D ship and then a B ship leave every half second,
+		// alternating, as a steady opening stream.
+		Ship2D3.Invoke ("Ship2DGo", 4);
+		Ship8B.Invoke ("Ship8BGo", 4.5f);
+
+		Ship5D3.Invoke ("Ship5DGo", 5);
+		Ship7B.Invoke ("Ship7BGo", 5.5f);
+
+		Ship3D3.Invoke ("Ship3DGo", 6);
+		Ship6B.Invoke ("Ship6BGo", 6.5f);
+
+		Ship1D3.Invoke ("Ship1DGo", 7);
+		Ship4B.Invoke ("Ship4BGo", 7.5f);
+
+		Ship6D3.Invoke ("Ship6DGo", 8);
+		Ship2B.Invoke ("Ship2BGo", 8.5f);
+
+		Ship8D3.Invoke ("Ship8DGo", 9);
+		Ship5B.Invoke ("Ship5BGo", 9.5f);
+
+		Ship4D3.Invoke ("Ship4DGo", 10);
+		Ship1B.Invoke ("Ship1BGo", 10.5f);
+
+		Ship3B.Invoke ("Ship3BGo", 11);
+
+		Ship1A.Invoke ("Ship1AGo", 13);
+		Ship5A.Invoke ("Ship5AGo", 13);
+
+		Ship2D.Invoke ("Ship2DGo", 16);
+		Ship3D.Invoke ("Ship3DGo", 16);
+
+		Ship4A.Invoke ("Ship4AGo", 18);
+		Ship8A.Invoke ("Ship8AGo", 18);
+
+		Ship6D.Invoke ("Ship6DGo", 21);
+		Ship7D.Invoke ("Ship7DGo", 21);
+
+		// The four A ships at twenty-five seconds are the first wave of this level to launch four
+		// ships at once.
+		Ship2A.Invoke ("Ship2AGo", 25);
+		Ship3A.Invoke ("Ship3AGo", 25);
+		Ship6A.Invoke ("Ship6AGo", 25);
+		Ship7A.Invoke ("Ship7AGo", 25);
+
+		Ship1D.Invoke ("Ship1DGo", 30);
+		Ship4D.Invoke ("Ship4DGo", 30);
+		Ship5D.Invoke ("Ship5DGo", 30);
+		Ship8D.Invoke ("Ship8DGo", 30);
+
+		Ship1A2.Invoke ("Ship1AGo", 33);
+		Ship8A2.Invoke ("Ship8AGo", 33);
+
+		Ship3B2.Invoke ("Ship3BGo", 38);
+		Ship6B2.Invoke ("Ship6BGo", 38);
+		Ship2D2.Invoke ("Ship2DGo", 38);
+		Ship7D2.Invoke ("Ship7DGo", 38);
+
+		Ship4A2.Invoke ("Ship4AGo", 40);
+		Ship5A2.Invoke ("Ship5AGo", 40);
+
+		Ship2B2.Invoke ("Ship2BGo", 45);
+		Ship7B2.Invoke ("Ship7BGo", 45);
+		Ship3D2.Invoke ("Ship3DGo", 45);
+		Ship6D2.Invoke ("Ship6DGo", 45);
+
+		Ship2A2.Invoke ("Ship2AGo", 47);
+		Ship7A2.Invoke ("Ship7AGo", 47);
+
+		Ship4B2.Invoke ("Ship4BGo", 52);
+		Ship5B2.Invoke ("Ship5BGo", 52);
+		Ship1D2.Invoke ("Ship1DGo", 52);
+		Ship8D2.Invoke ("Ship8DGo", 52);
+
+		Ship3A2.Invoke ("Ship3AGo", 54);
+		Ship6A2.Invoke ("Ship6AGo", 54);
+
+		Ship1B2.Invoke ("Ship1BGo", 59);
+		Ship8B2.Invoke ("Ship8BGo", 59);
+		Ship4D2.Invoke ("Ship4DGo", 59);
+		Ship5D2.Invoke ("Ship5DGo", 59);
+	}
+	
+	
+	private void Countdown ()
+	{
+		anim3.Play("3");
+		anim2.Play("2");
+		anim1.Play("1");
+		animSmash.Play("Smash");
+		// Music and the fly-off numbers follow 2.5 seconds after the countdown, 3.5 seconds from
+		// scene start.
+		Invoke ("Fly", 2.5f);
+	}
+	
+	
+	private void Fly ()
+	{
+		// "Music" decides whether the track starts at all; "LevelMusic" only mutes or unmutes it
+		// each frame in Update.
+		if (PlayerPrefs.GetInt("Music") == 1)
+		{
+			audio.Play();
+		}
+		anim3Fly.Play("3Fly");
+		anim2Fly.Play("2Fly");
+		anim1Fly.Play("1Fly");
+	}
+	
+	
+	private void Update ()
+	{
+		if (PlayerPrefs.GetInt("LevelMusic") == 0)
+		{
+			audio.mute = true;
+		}
+		else
+		{
+			audio.mute = false;
+		}
+		
+		if (PlayerPrefs.GetInt("Grid") == 1)
+		{
+			Grid.renderer.enabled = true;
+		}
+		else
+			Grid.renderer.enabled = false;
+		
+		animVictory.SetInteger("Victory", PlayerPrefs.GetInt("Victory"));
+		animStar1.SetInteger("Stars", Stars);
+		animStar2.SetInteger("Stars", Stars);
+		animStar3.SetInteger("Stars", Stars);
+		animTap.SetBool("TouchEnabled", TouchEnabled);
+		
+		// Stays true on every later frame once ships run out, so LevelEnd is queued and its prefs
+		// rewritten repeatedly until the scene changes.
+		if (PlayerPrefs.GetInt("ShipNum") < 1)
+		{
+			Pause.btnPause.collider2D.enabled = false;
+			PlayerPrefs.SetInt("Victory", 1);
+			Invoke ("LevelEnd", 0); 
+		}
+		
+		// Requires the win flag and the delayed Touch call; TouchEnabled is cleared first so
+		// "WinCount" grows only once per level.
+		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled == true)
+		{
+			TouchEnabled = false;
+			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
+			
+			// Counts wins made with the grid hidden, using the renderer state already applied this
+			// frame.
+			if (Grid.renderer.enabled == false)
+			{
+				PlayerPrefs.SetInt("GridCount", PlayerPrefs.GetInt("GridCount") + 1);
+			}
+			
+			animFadeIN.Play("FadeOUT");
+			animLoadIN.Play("LoadOUT");
+			// Waits a quarter second so the outgoing fade animations start before the menu scene
+			// loads.
+			Invoke ("LevelMenu", 0.25f);
+		}
+	}
+	
+	
+	private void LevelEnd ()
+	{
+		// The three-star delay is 6.5 seconds; the lower-star branches add 6 or 5.5 second timers,
+		// and the first one to fire enables taps.
+		Invoke ("Touch", 6.5f);
+		// Stars by health: above 65 is three, 31 to 65 is two, 1 to 30 is one, and 0 or below
+		// awards nothing and saves nothing.
+		if (Head.Health > 65)
+		{
+			Stars = 3;
+			PlayerPrefs.SetInt("Stars27", 3);
+			PlayerPrefs.SetInt("3Stars27", 1);
+		}
+		
+		else if (Head.Health > 30 && Head.Health < 70)
+		{
+			Stars = 2;
+			Invoke ("Touch", 6);
+			// Keeps the best rating: a lower score never overwrites a higher saved one.
+			if (PlayerPrefs.GetInt("Stars27") < 2)
+			{
+				PlayerPrefs.SetInt("Stars27", 2);
+			}
+		}
+		
+		else if (Head.Health > 0 && Head.Health < 35)
+		{
+			Stars = 1;
+			Invoke ("Touch", 5.5f);
+			if (PlayerPrefs.GetInt("Stars27") < 1)
+			{
+				PlayerPrefs.SetInt("Stars27", 1);
+			}
+		}
+	}
+	
+	private void Resume ()
+	{
+		Time.timeScale = 1;
+	}
+	
+	private void Touch ()
+	{
+		TouchEnabled = true;
+	}
+	
+	private void LevelMenu ()
+	{
+		Application.LoadLevel(4);
+	}
+}
