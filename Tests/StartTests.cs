@@ -1,0 +1,37 @@
+using UnityEngine;
+using Xunit;
+
+public class StartTests
+{
+	[Fact]
+	public void SplashSetsFirstRunDefaultsAndLoadsTheMenuAtFiveSeconds()
+	{
+		var game = new Game();
+		Assert.Equal("", game.Do("wait 4.9"));
+		Assert.Equal(1, Game.Int("Grid"));
+		Assert.Equal(1, Game.Int("Music"));
+		Assert.Equal(1, Game.Int("Sound"));
+		Assert.Equal(1, Game.Int("UnlockedCount"));
+		Assert.Equal("FadeOUT", Game.Obj("animFadeOUT").GetComponent<Animator>().State);
+		Assert.Equal("scene 1\n", game.Do("wait 0.2"));
+	}
+
+	[Fact]
+	public void BootsToTheMainMenuAndOnToTheLevelSelect()
+	{
+		var game = new Game();
+		Assert.Equal("scene 1\nscene 4\nscene 4\n", game.Do("wait 6\nclick btnPlay\nwait 1\nscene"));
+	}
+
+	[Fact]
+	public void EveryScenePlaysTenSecondsWithoutAnException()
+	{
+		var game = new Game(("ExistingPlayer", 1));
+		for (int i = 0; i <= 66; i++)
+		{
+			Application.LoadLevel(i);
+			Assert.StartsWith("scene " + i + "\n", game.Do("wait 0.02\nwait 10"));
+			Assert.Empty(Engine.Errors);
+		}
+	}
+}
