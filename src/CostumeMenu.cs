@@ -193,11 +193,13 @@ public class CostumeMenu : MonoBehaviour {
 
 		// Each progress animator is driven by a float parameter with the same name as its
 		// PlayerPrefs key. Renaming a key means changing the parameter in the Animator controller
-		// too. Counts 6 and 7 have no animator call here.
+		// too.
 		animCount2.SetFloat("2Count",PlayerPrefs.GetFloat("2Count"));
 		animCount3.SetFloat("3Count",PlayerPrefs.GetFloat("3Count"));
 		animCount4.SetFloat("4Count",PlayerPrefs.GetFloat("4Count"));
 		animCount5.SetFloat("5Count",PlayerPrefs.GetFloat("5Count"));
+		animCount6.SetFloat("6Count",PlayerPrefs.GetFloat("6Count"));
+		animCount7.SetFloat("7Count",PlayerPrefs.GetFloat("7Count"));
 		animCount8.SetFloat("8Count",PlayerPrefs.GetFloat("8Count"));
 		animCount9.SetFloat("9Count",PlayerPrefs.GetFloat("9Count"));
 		animCount10.SetFloat("10Count",PlayerPrefs.GetFloat("10Count"));

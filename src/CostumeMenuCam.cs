@@ -30,7 +30,7 @@ public class CostumeMenuCam : MonoBehaviour
         else {
 		      Arrow1.renderer.material.color = new Color32(255,255,255,255);
         }
-        if(Page == 4) {
+        if(Page == 3) {
         	Arrow2.renderer.material.color = new Color32(255,255,255,0);
         }
         else {

@@ -711,6 +711,10 @@ public class LevelMenu1 : MonoBehaviour {
 		if(gameObject.name == "lvl13" && PlayerPrefs.GetInt ("Lock13") == 1 && !Clicked)
 		{
 			Clicked = true;
+			if(PlayerPrefs.GetInt ("Sound") == 1)
+			{
+				audio.Play ();
+			}
 			lvl13.transform.position = new Vector3(lvl13.transform.position.x, lvl13.transform.position.y - 0.1f);
 			lvl13.renderer.material.color = new Color32(150,150,150,255);
 			Star13A.renderer.material.color = new Color32(150,150,150,255);

@@ -14,7 +14,7 @@ public class Startup : MonoBehaviour {
 		
 		if(PlayerPrefs.GetInt("ExistingPlayer") != 1){
 			PlayerPrefs.SetInt("Grid", 1);
-			PlayerPrefs.GetString("Costume","None");
+			PlayerPrefs.SetString("Costume","None");
 			PlayerPrefs.SetInt("UnlockedCount", 1);
 			PlayerPrefs.SetInt("UnlocksViewed", 1);
 			PlayerPrefs.SetInt("Music", 1);
