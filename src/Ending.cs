@@ -54,6 +54,7 @@ public class Ending : MonoBehaviour {
 
 		Invoke ("SoundPlay", 0.75f);	
 		Invoke ("MusicPlay", 4f);
+		Invoke ("TouchEnable", 5f);
 		Invoke ("MainMenu", 23.5f);	
 	}
 	

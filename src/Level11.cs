@@ -264,11 +264,6 @@ public class Level11 : MonoBehaviour {
 
 	void LevelEnd ()
 	{	
-
-		// WinCount rises here on every queued LevelEnd as well as on the leaving tap, so one win
-		// can add many counts.
-		PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") +1);
-		
 		Invoke ("Touch", 6.5f);		
 
 		// Bands overlap: 66 to 69 gives three stars and 31 to 34 gives two; health at or below 0

@@ -43,6 +43,8 @@ public class Pause : MonoBehaviour {
 		// The animator mirrors the stored flag each frame, so anything that writes "Paused" also
 		// drives the menu animation.
 		animPause.SetInteger("Paused",PlayerPrefs.GetInt("Paused"));
+		// Head sets Defeat on the one Pause it holds; every button's copy takes it from there.
+		Defeat=Head1.Pause.Defeat;
 		animDefeat.SetBool("Defeat",Defeat);
 		
 		if(PlayerPrefs.GetInt("Victory")==1){ 

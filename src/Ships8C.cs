@@ -141,8 +141,7 @@ public class Ships8C : MonoBehaviour
 				base.Invoke("Ship8CEnd", 0.6f);
 			}
 		}
-		// An ink hit counts only while the ship is live and moving; here it also calls Ship8CEnd
-		// at 0.6 s.
+		// An ink hit counts only while the ship is live and moving.
 		if (Col.gameObject.name == "Nuke" && this.animShip8C.speed == 1f && this.Ship8C)
 		{
 			if (PlayerPrefs.GetInt("Sound") == 1)
@@ -157,7 +156,6 @@ public class Ships8C : MonoBehaviour
 			base.Invoke("Ship8CInked1", 0.4f);
 			base.Invoke("Ship8CInked2", 0.5f);
 			base.Invoke("InkedCount", 0.6f);
-			base.Invoke("Ship8CEnd", 0.6f);
 		}
 	}
 
