@@ -104,6 +104,17 @@ public class Scenes
 		return (IsShip(s.GetType()) && f.Name == "S" + s.GetType().Name.Substring(5)) || (s is Head && f.Name == "Head1");
 	}
 
+	/// <summary>Level select pages 2 to 4 call their slots lvl1..lvl15 and Star1A..Star15C; they are
+	/// that page's own buttons and stars, lvl16.. and Star16A.. on page 2, and so on.</summary>
+	static string SlotName(MonoBehaviour script, string field)
+	{
+		var page = Regex.Match(script.GetType().Name, @"^LevelMenu([234])$");
+		var slot = Regex.Match(field, @"^(lvl|Star)(\d+)(.*)$");
+		if (!page.Success || !slot.Success) return field;
+		int n = int.Parse(slot.Groups[2].Value) + 15 * (int.Parse(page.Groups[1].Value) - 1);
+		return slot.Groups[1].Value + n + slot.Groups[3].Value;
+	}
+
 	void Wire(MonoBehaviour script, string prefix)
 	{
 		bool level = Regex.IsMatch(script.GetType().Name, @"^Level\d+$");
@@ -111,7 +122,7 @@ public class Scenes
 		{
 			var t = f.FieldType;
 			if (t == typeof(GameObject))
-				f.SetValue(script, IsBody(script, f) ? script.gameObject : Object(prefix + f.Name));
+				f.SetValue(script, IsBody(script, f) ? script.gameObject : Object(prefix + SlotName(script, f.Name)));
 			else if (t == typeof(Animator) || t == typeof(AudioSource))
 			{
 				var go = Object(prefix + f.Name);

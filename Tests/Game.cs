@@ -34,3 +34,41 @@ public class Game
 	public static GameObject Obj(string name) { return GameObject.Find(name); }
 	public static object Param(string name, string parameter) { return Obj(name).GetComponent<Animator>().Parameters[parameter]; }
 }
+
+public static class Play
+{
+	/// <summary>Plays the loaded level as a player: taps away the cards, and each sailing ship is struck
+	/// by its lane's arm until it sinks. Returns when the level is left or the time is up.</summary>
+	public static string Win(this Game game, float seconds = 200)
+	{
+		int level = Application.loadedLevel;
+		var said = new System.Text.StringBuilder();
+		bool left = false;
+		for (float t = 0; t < seconds && Application.loadedLevel == level; t += 0.1f)
+		{
+			// A card stops time until a tap; after the win, one tap on the prompt leaves.
+			bool prompt = Game.Int("Victory") == 1 && (bool)Game.Param("animTap", "TouchEnabled");
+			if (Time.timeScale == 0 || (prompt && !left)) said.Append(game.Do("tap"));
+			left |= prompt;
+			foreach (var ship in Engine.Scripts.Where(s => s.tag == "Ship" && Sailing(s)).ToList())
+				said.Append(game.Do("hit " + ship.name + " Arm" + ship.GetType().Name[5]));
+			said.Append(game.Do("wait 0.08"));
+		}
+		return said.ToString();
+	}
+
+	static bool Sailing(MonoBehaviour ship)
+	{
+		var type = ship.GetType();
+		return (bool)type.GetField("Ship" + type.Name.Substring(5)).GetValue(ship) && ship.collider2D.enabled;
+	}
+}
+
+public static class Menus
+{
+	/// <summary>From the splash to the main menu, once the intro has played.</summary>
+	public static Game AtMainMenu(this Game game) { game.Do("wait 5.1\nwait 4"); return game; }
+
+	/// <summary>From the splash through Play to the level select.</summary>
+	public static Game AtLevelSelect(this Game game) { game.AtMainMenu().Do("click btnPlay\nwait 0.5"); return game; }
+}

@@ -12,8 +12,18 @@ public class StartTests
 		Assert.Equal(1, Game.Int("Music"));
 		Assert.Equal(1, Game.Int("Sound"));
 		Assert.Equal(1, Game.Int("UnlockedCount"));
+		Assert.Equal("None", PlayerPrefs.GetString("Costume"));
 		Assert.Equal("FadeOUT", Game.Obj("animFadeOUT").GetComponent<Animator>().State);
 		Assert.Equal("scene 1\n", game.Do("wait 0.2"));
+	}
+
+	[Fact]
+	public void AReturningPlayerKeepsSettingsAndCostume()
+	{
+		var game = new Game(("ExistingPlayer", 1), ("Grid", 0), ("Music", 0), ("Sound", 0), ("Costume", "Demon"));
+		Assert.Equal("scene 1\n", game.Do("wait 5.1"));
+		Assert.Equal(0, Game.Int("Grid") + Game.Int("Music") + Game.Int("Sound") + Game.Int("UnlockedCount"));
+		Assert.Equal("Demon", PlayerPrefs.GetString("Costume"));
 	}
 
 	[Fact]
