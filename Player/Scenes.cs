@@ -44,7 +44,7 @@ public class Scenes
 		foreach (var kept in Engine.Scripts) live[kept.GetType()] = kept;
 		var table = Table(index);
 		noSwipe = table.Contains("SwipeScum");
-		var placed = new List<Tuple<MonoBehaviour, string[]>>();
+		var placed = new List<Tuple<MonoBehaviour, MonoBehaviour[]>>();
 		foreach (var entry in table)
 		{
 			var parts = entry.Split('@');
@@ -53,16 +53,13 @@ public class Scenes
 			var names = parts.Length > 1 ? Expand(parts[1]) : new[] { type.Name };
 			var script = Add(Object(names[0]), type);
 			live[type] = script;
-			placed.Add(Tuple.Create(script, names.Skip(1).ToArray()));
+			placed.Add(Tuple.Create(script, names.Skip(1).Select(name => Add(Object(name), type)).ToArray()));
 		}
 		if (index >= 5 && index <= 65) Object("Nuke");
 		foreach (var p in placed) Wire(p.Item1, "");
 		foreach (var p in placed)
-			foreach (var name in p.Item2)
-			{
-				var copy = Add(Object(name), p.Item1.GetType());
+			foreach (var copy in p.Item2)
 				foreach (var f in PublicFields(copy.GetType())) f.SetValue(copy, f.GetValue(p.Item1));
-			}
 		pruneShips = ships.Count > 0;
 	}
 

@@ -65,7 +65,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			frame++;
-			now += FrameSeconds * Time.timeScale;
+			now += 0.02 * Time.timeScale;
 			Time.time = (float)now;
 			foreach (var s in Ordered())
 				if (Alive(s) && started.Add(s)) Send(s, "Start");
@@ -102,7 +102,7 @@ namespace UnityEngine
 			while (true)
 			{
 				// A call made in this frame waits for the next one, so a delay of 0 runs next frame.
-				var call = calls.Where(c => c.Due <= now + 1e-9 && c.Frame < frame).OrderBy(c => c.Due).ThenBy(c => c.Seq).FirstOrDefault();
+				var call = calls.Where(c => c.Due <= now + 1e-6 && c.Frame < frame).OrderBy(c => c.Due).ThenBy(c => c.Seq).FirstOrDefault();
 				if (call == null) return;
 				if (call.Rate >= 0f) { call.Due += Math.Max(call.Rate, FrameSeconds); call.Frame = frame; }
 				else calls.Remove(call);
