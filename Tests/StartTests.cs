@@ -34,6 +34,14 @@ public class StartTests
 	}
 
 	[Fact]
+	public void AMistypedCommandOrNameGetsAnErrorAndTheRunGoesOn()
+	{
+		var game = new Game();
+		Assert.Equal("unknown command: fly\nno object btnNowhere\nscene 1\nno object Rock\nscene 1\n",
+			game.Do("fly\nclick btnNowhere\nwait 5.1\nhit btnPlay Rock\nscene"));
+	}
+
+	[Fact]
 	public void EveryScenePlaysTenSecondsWithoutAnException()
 	{
 		var game = new Game(("ExistingPlayer", 1));
