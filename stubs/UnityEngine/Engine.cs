@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the engine's own part, which a host program calls. It runs a
+// A stand-in for the Unity engine: the engine's own part, which a host program calls. It runs a
 // frame (Start once, then Update, then due invokes on scaled time), hands on mouse events and 2-D
 // collisions through enabled colliders, sends OnApplicationPause, and unloads a scene on
 // Application.LoadLevel after the frame. Nothing is drawn or heard.
@@ -38,18 +38,16 @@ namespace UnityEngine
 		public static readonly Dictionary<Type, int> ExecutionOrder = new Dictionary<Type, int>();
 		/// <summary>Exceptions the scripts threw; Unity logs them and goes on.</summary>
 		public static readonly List<string> Errors = new List<string>();
-		public static readonly List<string> OpenedURLs = new List<string>();
 
 		public static IEnumerable<GameObject> Objects { get { return objects.Where(o => !o.destroyed); } }
 		public static IEnumerable<MonoBehaviour> Scripts { get { return scripts.Where(s => !s.gameObject.destroyed); } }
 		public static IDictionary<string, object> Prefs { get { return PlayerPrefs.values; } }
-		public static long FrameCount { get { return frame; } }
 
 		/// <summary>Forgets every object, script and invoke, and restores time, as at a fresh start.</summary>
 		public static void Reset()
 		{
 			objects.Clear(); scripts.Clear(); started.Clear(); calls.Clear();
-			Errors.Clear(); OpenedURLs.Clear(); touches.Clear(); keys.Clear();
+			Errors.Clear(); touches.Clear(); keys.Clear();
 			now = 0; frame = 0; pendingLevel = null; mouseDown = false;
 			Time.time = 0f; Time.timeScale = 1f; Application.loadedLevel = 0;
 		}

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: scene objects and their components. Nothing is drawn or heard;
+// A stand-in for the Unity engine: scene objects and their components. Nothing is drawn or heard;
 // each part keeps the state the scripts set so that the host can show it.
 using System;
 using System.Collections.Generic;
@@ -34,7 +34,6 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 		}
 
-		public bool Kept { get { return kept; } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
@@ -75,10 +74,7 @@ namespace UnityEngine
 		public T[] GetComponents<T>() where T : class { return gameObject.GetComponents<T>(); }
 	}
 
-	public class Behaviour : Component
-	{
-		public bool enabled = true;
-	}
+	public class Behaviour : Component { }
 
 	public class MonoBehaviour : Behaviour
 	{

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: PlayerPrefs kept in memory for the run, scaled time, scene loads
+// A stand-in for the Unity engine: PlayerPrefs kept in memory for the run, scaled time, scene loads
 // and this frame's input, which the host sets through Engine.
 using System.Collections.Generic;
 using System.Linq;
@@ -9,12 +9,10 @@ namespace UnityEngine
 	{
 		internal static readonly SortedDictionary<string, object> values = new SortedDictionary<string, object>(System.StringComparer.Ordinal);
 
-		public static int GetInt(string key) { return GetInt(key, 0); }
-		public static int GetInt(string key, int defaultValue) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : defaultValue; }
-		public static float GetFloat(string key) { return GetFloat(key, 0f); }
-		public static float GetFloat(string key, float defaultValue) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : defaultValue; }
-		public static string GetString(string key) { return GetString(key, ""); }
-		public static string GetString(string key, string defaultValue) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : defaultValue; }
+		// A missing key, or one stored as another type, reads 0, 0f or "".
+		public static int GetInt(string key) { object v; return values.TryGetValue(key, out v) && v is int ? (int)v : 0; }
+		public static float GetFloat(string key) { object v; return values.TryGetValue(key, out v) && v is float ? (float)v : 0f; }
+		public static string GetString(string key) { object v; return values.TryGetValue(key, out v) && v is string ? (string)v : ""; }
 		public static void SetInt(string key, int value) { values[key] = value; }
 		public static void SetFloat(string key, float value) { values[key] = value; }
 		public static void SetString(string key, string value) { values[key] = value; }
@@ -34,7 +32,8 @@ namespace UnityEngine
 		public static int loadedLevel { get; internal set; }
 		/// <summary>Takes effect after the current frame, as in Unity 4.</summary>
 		public static void LoadLevel(int index) { Engine.pendingLevel = index; }
-		public static void OpenURL(string url) { Engine.OpenedURLs.Add(url); Engine.Output("open " + url); }
+		/// <summary>Opens nothing; the host prints the address.</summary>
+		public static void OpenURL(string url) { Engine.Output("open " + url); }
 	}
 
 	public static class Input

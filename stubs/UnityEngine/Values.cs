@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the value types the scripts use (Color, Color32, Vector2,
+// A stand-in for the Unity engine: the value types the scripts use (Color, Color32, Vector2,
 // Vector3, Rect, Mathf, Random, KeyCode, TouchPhase, Touch), with Unity's conversions and equality.
 namespace UnityEngine
 {
@@ -27,19 +27,12 @@ namespace UnityEngine
 		public byte r, g, b, a;
 		public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 		public static implicit operator Color(Color32 c) { return new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f); }
-		public static implicit operator Color32(Color c)
-		{
-			return new Color32(Byte(c.r), Byte(c.g), Byte(c.b), Byte(c.a));
-		}
-		static byte Byte(float f) { return (byte)System.Math.Round(System.Math.Clamp(f, 0f, 1f) * 255f); }
 	}
 
 	public struct Vector2
 	{
 		public float x, y;
 		public Vector2(float x, float y) { this.x = x; this.y = y; }
-		public static implicit operator Vector2(Vector3 v) { return new Vector2(v.x, v.y); }
-		public static implicit operator Vector3(Vector2 v) { return new Vector3(v.x, v.y, 0f); }
 	}
 
 	public struct Vector3
@@ -71,9 +64,9 @@ namespace UnityEngine
 		public static int Range(int min, int max) { return min < max ? rng.Next(min, max) : min; }
 	}
 
-	public enum KeyCode { None, Space, Alpha9 }
+	public enum KeyCode { Space, Alpha9 }
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended }
 
 	public struct Touch
 	{
