@@ -55,6 +55,7 @@ public class Scenes
 			live[type] = script;
 			placed.Add(Tuple.Create(script, names.Skip(1).Select(name => Add(Object(name), type)).ToArray()));
 		}
+		// The ink blast's object, which ships find by name when the blast hits them.
 		if (index >= 5 && index <= 65) Object("Nuke");
 		foreach (var p in placed) Wire(p.Item1, "");
 		foreach (var p in placed)
