@@ -12,7 +12,7 @@ namespace UnityEngine
 	public static class Engine
 	{
 		/// <summary>Real seconds a frame lasts.</summary>
-		public const float FrameSeconds = 0.02f;
+		public const double FrameSeconds = 0.02;
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
@@ -63,7 +63,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			frame++;
-			now += 0.02 * Time.timeScale;
+			now += FrameSeconds * Time.timeScale;
 			Time.time = (float)now;
 			foreach (var s in Ordered())
 				if (Alive(s) && started.Add(s)) Send(s, "Start");
