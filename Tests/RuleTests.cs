@@ -165,15 +165,17 @@ public class ArmTests
 	[Fact]
 	public void ASpikedArmCostsFiveButNotForAngelOrDemon()
 	{
-		foreach (var (costume, damage) in new[] { ("None", 5), ("Angel", 0), ("Demon", 0) })
+		foreach (var (costume, damage, sound) in new[] { ("None", 5, 1), ("Angel", 0, 0), ("Demon", 0, 1) })
 		{
-			var game = Levels.Level(31, ("Costume", costume));
+			var game = Levels.Level(31, ("Costume", costume), ("Sound", sound));
 			game.Do("wait 0.5\ntap\nwait 1");
 			game.At(14.05f);
 			int spiked = (int)Game.Param("animSpikes", "Spikes"), health = Levels.Health;
 			game.Do("hit Spike Arm" + (spiked % 8 + 1) + "\nhit Spike Arm" + spiked + "\nhit Spike Arm" + spiked + "\nwait 0.04");
 			Assert.Equal(health - damage, Levels.Health);
 			Assert.False(Game.Obj("Spike").collider2D.enabled);
+			// The spike sounds only with Sound on.
+			Assert.Equal(sound, Game.Obj("Spike").audio.Plays);
 		}
 	}
 

@@ -100,7 +100,10 @@ public class SpikesRandom : MonoBehaviour
 		// No spikes once all ships are gone, so the level end cannot be followed by more damage.
 		if (PlayerPrefs.GetInt ("ShipNum") > 0)
 			{
-			audio.Play ();
+			if (PlayerPrefs.GetInt ("Sound") == 1)
+				{
+				audio.Play ();
+				}
 			Spike.collider2D.enabled = true;
 			// The upper bound is exclusive, so this yields 1 to 8, one value per arm.
 			Spikes = Random.Range (1, 9);     //choose random arm to spike
