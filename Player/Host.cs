@@ -1,5 +1,5 @@
 // The host program: starts the game at scene 0, follows Application.LoadLevel from scene to scene,
-// runs 0.02 s frames and takes a player's typed commands (see README.md).
+// runs 0.02 s frames, takes a player's typed commands and keeps the prefs in prefs.txt (see README.md).
 using System;
 using System.Globalization;
 using System.IO;
@@ -24,11 +24,31 @@ public class Host
 		Engine.LoadScene(0);
 	}
 
+	/// <summary>Where the player's prefs are kept between runs, in the working directory.</summary>
+	public const string PrefsFile = "prefs.txt";
+
 	public static void Main()
 	{
-		var host = new Host(Console.Out);
+		Play(Console.In, Console.Out, PrefsFile);
+	}
+
+	/// <summary>A run: loads the stored prefs, plays the commands and, when the input ends, writes the
+	/// prefs back (as Unity writes PlayerPrefs on quit). One line a key: its type, name and value.</summary>
+	public static void Play(TextReader input, TextWriter output, string prefsFile)
+	{
+		PlayerPrefs.DeleteAll();
+		foreach (var p in File.Exists(prefsFile) ? File.ReadAllLines(prefsFile) : new string[0])
+		{
+			var f = p.Split(new[] { ' ' }, 3);
+			if (f[0] == "int") PlayerPrefs.SetInt(f[1], int.Parse(f[2], CultureInfo.InvariantCulture));
+			else if (f[0] == "float") PlayerPrefs.SetFloat(f[1], float.Parse(f[2], CultureInfo.InvariantCulture));
+			else PlayerPrefs.SetString(f[1], f[2]);
+		}
+		var host = new Host(output);
 		string line;
-		while ((line = Console.ReadLine()) != null) host.Run(line);
+		while ((line = input.ReadLine()) != null) host.Run(line);
+		File.WriteAllLines(prefsFile, Engine.Prefs.Select(p => (p.Value is int ? "int " : p.Value is float ? "float " : "string ")
+			+ p.Key + " " + Convert.ToString(p.Value, CultureInfo.InvariantCulture)));
 	}
 
 	public void Run(string line)

@@ -1,3 +1,4 @@
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -20,10 +21,19 @@ public class StartTests
 	[Fact]
 	public void AReturningPlayerKeepsSettingsAndCostume()
 	{
-		var game = new Game(("ExistingPlayer", 1), ("Grid", 0), ("Music", 0), ("Sound", 0), ("Costume", "Demon"));
-		Assert.Equal("scene 1\n", game.Do("wait 5.1"));
-		Assert.Equal(0, Game.Int("Grid") + Game.Int("Music") + Game.Int("Sound") + Game.Int("UnlockedCount"));
-		Assert.Equal("Demon", PlayerPrefs.GetString("Costume"));
+		var file = Path.GetTempFileName();
+		try
+		{
+			// The first run turns every setting off and wears the costume the FB button unlocks.
+			Host.Play(new StringReader("wait 6\nclick btnFB\nwait 1\nclick btnSettings\nwait 1\nclick btnCheck1\nclick btnCheck2\nclick btnCheck3"
+				+ "\nwait 0.5\nclick btnHome\nwait 0.5\nclick btnCostume\nwait 0.5\nclick Head6\nwait 0.1"), TextWriter.Null, file);
+			var output = new StringWriter();
+			Host.Play(new StringReader("wait 5.1"), output, file);
+			Assert.Equal("scene 0\nscene 1\n", output.ToString());
+			Assert.Equal(0, Game.Int("Grid") + Game.Int("Music") + Game.Int("Sound"));
+			Assert.Equal("FB", PlayerPrefs.GetString("Costume"));
+		}
+		finally { File.Delete(file); }
 	}
 
 	[Fact]
