@@ -1,4 +1,4 @@
-// A stand-in for the Unity engine: PlayerPrefs kept in memory for the run, scaled time, scene loads
+// A stand-in for the Unity engine: PlayerPrefs kept in memory (Player saves them between runs), scaled time, scene loads
 // and this frame's input, which the host sets through Engine.
 using System.Collections.Generic;
 using System.Linq;
