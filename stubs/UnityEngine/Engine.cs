@@ -93,7 +93,9 @@ namespace UnityEngine
 		}
 
 		/// <summary>Whether the script has an invoke still to run.</summary>
-		public static bool HasInvoke(MonoBehaviour script) { return calls.Any(c => c.Script == script); }
+		public static bool HasInvoke(MonoBehaviour script, string method = null) { return calls.Any(c => c.Script == script && (method == null || c.Method == method)); }
+
+		internal static void Cancel(MonoBehaviour script, string method) { calls.RemoveAll(c => c.Script == script && c.Method == method); }
 
 		static void RunInvokes()
 		{

@@ -83,6 +83,12 @@ namespace UnityEngine
 
 		/// <summary>Calls the named method after the given time, then every repeatRate seconds.</summary>
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.Schedule(this, methodName, time, repeatRate); }
+
+		/// <summary>Drops every invoke of the named method of this script still to run.</summary>
+		public void CancelInvoke(string methodName) { Engine.Cancel(this, methodName); }
+
+		/// <summary>Whether an invoke of the named method of this script is still to run.</summary>
+		public bool IsInvoking(string methodName) { return Engine.HasInvoke(this, methodName); }
 	}
 
 	public class Transform
