@@ -563,9 +563,18 @@ public class CostumeMenu : MonoBehaviour {
 			Percent19.renderer.enabled = true;
 		}
 		
-		// This block uses the same condition as the Terminator costume. Star2 is shown only while
+		// This block needs exactly 3 stars on every level from 1 to 60. Star2 is shown only while
 		// this costume is locked.
-		if(PlayerPrefs.GetInt("Stars46")==3 && PlayerPrefs.GetInt("Stars47")==3 && PlayerPrefs.GetInt("Stars48")==3 && PlayerPrefs.GetInt("Stars49")==3 && PlayerPrefs.GetInt("Stars50")==3
+		if(PlayerPrefs.GetInt("Stars1")==3 && PlayerPrefs.GetInt("Stars2")==3 && PlayerPrefs.GetInt("Stars3")==3 && PlayerPrefs.GetInt("Stars4")==3 && PlayerPrefs.GetInt("Stars5")==3
+				   && PlayerPrefs.GetInt("Stars6")==3 && PlayerPrefs.GetInt("Stars7")==3 && PlayerPrefs.GetInt("Stars8")==3 && PlayerPrefs.GetInt("Stars9")==3 && PlayerPrefs.GetInt("Stars10")==3
+				   && PlayerPrefs.GetInt("Stars11")==3 && PlayerPrefs.GetInt("Stars12")==3 && PlayerPrefs.GetInt("Stars13")==3 && PlayerPrefs.GetInt("Stars14")==3 && PlayerPrefs.GetInt("Stars15")==3
+				   && PlayerPrefs.GetInt("Stars16")==3 && PlayerPrefs.GetInt("Stars17")==3 && PlayerPrefs.GetInt("Stars18")==3 && PlayerPrefs.GetInt("Stars19")==3 && PlayerPrefs.GetInt("Stars20")==3
+				   && PlayerPrefs.GetInt("Stars21")==3 && PlayerPrefs.GetInt("Stars22")==3 && PlayerPrefs.GetInt("Stars23")==3 && PlayerPrefs.GetInt("Stars24")==3 && PlayerPrefs.GetInt("Stars25")==3
+				   && PlayerPrefs.GetInt("Stars26")==3 && PlayerPrefs.GetInt("Stars27")==3 && PlayerPrefs.GetInt("Stars28")==3 && PlayerPrefs.GetInt("Stars29")==3 && PlayerPrefs.GetInt("Stars30")==3
+				   && PlayerPrefs.GetInt("Stars31")==3 && PlayerPrefs.GetInt("Stars32")==3 && PlayerPrefs.GetInt("Stars33")==3 && PlayerPrefs.GetInt("Stars34")==3 && PlayerPrefs.GetInt("Stars35")==3
+				   && PlayerPrefs.GetInt("Stars36")==3 && PlayerPrefs.GetInt("Stars37")==3 && PlayerPrefs.GetInt("Stars38")==3 && PlayerPrefs.GetInt("Stars39")==3 && PlayerPrefs.GetInt("Stars40")==3
+				   && PlayerPrefs.GetInt("Stars41")==3 && PlayerPrefs.GetInt("Stars42")==3 && PlayerPrefs.GetInt("Stars43")==3 && PlayerPrefs.GetInt("Stars44")==3 && PlayerPrefs.GetInt("Stars45")==3
+				   && PlayerPrefs.GetInt("Stars46")==3 && PlayerPrefs.GetInt("Stars47")==3 && PlayerPrefs.GetInt("Stars48")==3 && PlayerPrefs.GetInt("Stars49")==3 && PlayerPrefs.GetInt("Stars50")==3
 				   && PlayerPrefs.GetInt("Stars51")==3 && PlayerPrefs.GetInt("Stars52")==3 && PlayerPrefs.GetInt("Stars53")==3 && PlayerPrefs.GetInt("Stars54")==3 && PlayerPrefs.GetInt("Stars55")==3
 				   && PlayerPrefs.GetInt("Stars56")==3 && PlayerPrefs.GetInt("Stars57")==3 && PlayerPrefs.GetInt("Stars58")==3 && PlayerPrefs.GetInt("Stars59")==3 && PlayerPrefs.GetInt("Stars60")==3){
 			Head20.renderer.material.color = new Color32(255, 255, 255, 255);
