@@ -195,7 +195,7 @@ public class Level13 : MonoBehaviour
 		
 		// ShipNum below 1 ends the level. Victory is set before LevelEnd so that the animation and
 		// the tap gate agree.
-		if(PlayerPrefs.GetInt("ShipNum") < 1)
+		if(PlayerPrefs.GetInt("ShipNum") < 1 && PlayerPrefs.GetInt("Victory") != 1)
 		{
 			 Pause.btnPause.collider2D.enabled = false;
 			
@@ -210,6 +210,7 @@ public class Level13 : MonoBehaviour
 			{
 				// This is cleared before counting, so one tap adds a single win.
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				// GridCount counts only wins finished with the grid hidden.
 				if(Grid.renderer.enabled == false)
