@@ -187,7 +187,7 @@ public class Level14 : MonoBehaviour
 		
 		// The level ends once ShipNum drops below 1. Victory is set first so the tap check in this
 		// frame already sees it.
-		if(PlayerPrefs.GetInt("ShipNum") < 1)
+		if(PlayerPrefs.GetInt("ShipNum") < 1 && PlayerPrefs.GetInt("Victory") == 0)
 		{
 			 Pause.btnPause.collider2D.enabled = false;
 			
@@ -202,6 +202,7 @@ public class Level14 : MonoBehaviour
 			{
 				// This is cleared before the counters change, so a single tap adds one win.
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				// GridCount counts only wins finished with the grid hidden.
 				if(Grid.renderer.enabled == false)
