@@ -196,7 +196,7 @@ public class Level15 : MonoBehaviour
 		
 		// ShipNum below 1 ends the level. Victory is set before LevelEnd so that the animation and
 		// the tap gate agree.
-		if(PlayerPrefs.GetInt("ShipNum") < 1)
+		if(PlayerPrefs.GetInt("ShipNum") < 1 && PlayerPrefs.GetInt("Victory") == 0)
 		{
 			 Pause.btnPause.collider2D.enabled = false;
 			
@@ -211,6 +211,7 @@ public class Level15 : MonoBehaviour
 			{
 				// This is cleared first so that one tap counts one win.
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				// GridCount counts only wins finished with the grid hidden.
 				if(Grid.renderer.enabled == false)
