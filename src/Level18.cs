@@ -195,9 +195,9 @@ public class Level18 : MonoBehaviour {
 		animStar3.SetInteger("Stars", Stars);
 		animTap.SetBool("TouchEnabled", TouchEnabled);
 		
-		// Queues another LevelEnd on every frame while the count stays below 1, the same as in
-		// Level17.
-		if(PlayerPrefs.GetInt("ShipNum") < 1) {
+		// Queues LevelEnd once, on the first frame the count is below 1.
+		if(PlayerPrefs.GetInt("ShipNum") < 1 && !Victory) {
+			Victory = true;
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
 			Invoke("LevelEnd", 0f);
@@ -205,6 +205,7 @@ public class Level18 : MonoBehaviour {
 		
 		if(Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled) {
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			if(Grid.renderer.enabled == false) {
 				PlayerPrefs.SetInt("GridCount", PlayerPrefs.GetInt("GridCount") + 1);
