@@ -197,9 +197,10 @@ public class Level19 : MonoBehaviour {
 		animStar3.SetInteger("Stars", Stars);
 		animTap.SetBool("TouchEnabled", TouchEnabled);
 		
-		// Runs every frame while the count stays below 1, so LevelEnd and its Touch calls are
-		// queued repeatedly.
-		if(PlayerPrefs.GetInt("ShipNum") < 1) {
+		// Runs once, on the first frame the count drops below 1, so LevelEnd and its Touch calls
+		// are queued a single time.
+		if(PlayerPrefs.GetInt("ShipNum") < 1 && !Victory) {
+			Victory = true;
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
 			Invoke("LevelEnd", 0f);
@@ -207,6 +208,7 @@ public class Level19 : MonoBehaviour {
 		
 		if(Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled) {
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			if(Grid.renderer.enabled == false) {
 				PlayerPrefs.SetInt("GridCount", PlayerPrefs.GetInt("GridCount") + 1);
