@@ -186,9 +186,9 @@ public class Level20 : MonoBehaviour {
 		animStar3.SetInteger("Stars", Stars);
 		animTap.SetBool("TouchEnabled", TouchEnabled);
 		
-		// Stays true on every frame once the counter is empty, so LevelEnd is scheduled again each
-		// frame until the scene changes.
-		if (PlayerPrefs.GetInt("ShipNum") < 1) {
+		// Runs once when the counter empties, since it sets "Victory" and so LevelEnd is scheduled
+		// only a single time.
+		if (PlayerPrefs.GetInt("ShipNum") < 1 && PlayerPrefs.GetInt("Victory") == 0) {
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
 			Invoke("LevelEnd",0f);
@@ -199,6 +199,7 @@ public class Level20 : MonoBehaviour {
 			// cannot count the win twice.
 			if (PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled) {
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				// The counter goes up only for wins played with the grid hidden.
 				if (Grid.renderer.enabled == false) {
