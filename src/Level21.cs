@@ -227,9 +227,9 @@ public class Level21 : MonoBehaviour {
 		animTap.SetBool("TouchEnabled", TouchEnabled);
 		animTap2.SetBool("TouchEnabled", TouchEnabled);
 		
-		// Stays true on every frame once the counter is empty, so LevelEnd is scheduled again each
-		// frame until the scene changes.
-		if (PlayerPrefs.GetInt("ShipNum") < 1) {
+		// Runs once when the counter empties, since Victory is set to 1 here and only cleared in
+		// Start.
+		if (PlayerPrefs.GetInt("ShipNum") < 1 && PlayerPrefs.GetInt("Victory") == 0) {
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
 			Invoke("LevelEnd",0f);
@@ -240,6 +240,7 @@ public class Level21 : MonoBehaviour {
 			// tap dismisses only one of the two.
 			if (PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled) {
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				if (Grid.renderer.enabled == false) {
 					PlayerPrefs.SetInt("GridCount", PlayerPrefs.GetInt("GridCount") + 1);
