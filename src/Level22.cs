@@ -225,9 +225,9 @@ public class Level22 : MonoBehaviour {
 		animStar3.SetInteger("Stars", Stars);
 		animTap.SetBool("TouchEnabled", TouchEnabled);
 		
-		// Stays true on every frame once the counter is empty, so LevelEnd is scheduled again each
-		// frame until the scene changes.
-		if (PlayerPrefs.GetInt("ShipNum") < 1) {
+		// Runs once when the counter empties, since Victory is set to 1 here and only cleared in
+		// Start.
+		if (PlayerPrefs.GetInt("ShipNum") < 1 && PlayerPrefs.GetInt("Victory") == 0) {
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
 			Invoke("LevelEnd",0f);
@@ -238,6 +238,7 @@ public class Level22 : MonoBehaviour {
 			// WinCount twice.
 			if (PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled) {
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				// Counts only wins played with the grid switched off.
 				if (Grid.renderer.enabled == false) {
