@@ -282,6 +282,7 @@ public class Level30 : MonoBehaviour
 		{		
 				// Reset before loading so repeated taps in the 0.25 s fade add only one win.
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				if (Grid.renderer.enabled == false)
 				{
