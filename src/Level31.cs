@@ -337,10 +337,9 @@ public class Level31 : MonoBehaviour
 		animTap.SetBool("TouchEnabled", TouchEnabled);
 		animTap2.SetBool("TouchEnabled", TouchEnabled);
 
-		// Once ShipNum drops below 1, this branch runs on every later frame. Pause is locked,
-		// Victory is set and LevelEnd is queued again each time. Its writes leave the same result
-		// when repeated.
-		if (PlayerPrefs.GetInt("ShipNum") < 1)
+		// Once ShipNum drops below 1, this branch runs on the first such frame only. Pause is
+		// locked, Victory is set and LevelEnd is queued once.
+		if (PlayerPrefs.GetInt("ShipNum") < 1 && PlayerPrefs.GetInt("Victory") == 0)
 		{
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
@@ -368,6 +367,7 @@ public class Level31 : MonoBehaviour
 			if (PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled == true)
 			{
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				// GridCount only counts wins finished with the grid hidden.
 				if (Grid.renderer.enabled == false)
