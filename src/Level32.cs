@@ -297,19 +297,23 @@ public class Level32 : MonoBehaviour
 		
 		animTap.SetBool("TouchEnabled", TouchEnabled);
 		
-		// Runs on every frame after the last ship is gone. LevelEnd is queued again each frame
-		// with the same result, and Pause stays locked from here on.
+		// Runs on every frame after the last ship is gone. LevelEnd is queued only on the first
+		// such frame, and Pause stays locked from here on.
 		if (PlayerPrefs.GetInt("ShipNum") < 1)
 		{
 			Pause.btnPause.collider2D.enabled = false;
+			if (PlayerPrefs.GetInt("Victory") == 0)
+			{
+				Invoke("LevelEnd", 0);
+			}
 			PlayerPrefs.SetInt("Victory", 1);
-			Invoke("LevelEnd", 0);
 		}
 		// All three conditions must hold. Taps before Touch fires are ignored, and clearing
 		// TouchEnabled makes the win counted only once.
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled == true)
 		{
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			// GridCount only counts wins finished with the grid hidden.
 			if (Grid.renderer.enabled == false)
