@@ -364,9 +364,8 @@ public class Level33 : MonoBehaviour {
 		
 		
 		// ShipNum is read from PlayerPrefs each frame and never written by this class. Once it
-		// drops below 1 the check stays true, so LevelEnd is queued again on every frame after
-		// that.
-		if(PlayerPrefs.GetInt("ShipNum")<1)
+		// drops below 1 while the stage is not yet marked won, LevelEnd is queued once.
+		if(PlayerPrefs.GetInt("ShipNum")<1 && PlayerPrefs.GetInt("Victory")==0)
 		{
 			Pause.btnPause.collider2D.enabled=false;
 			
@@ -382,6 +381,7 @@ public class Level33 : MonoBehaviour {
 		if(Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory")==1 && TouchEnabled==true)
 		{
 			TouchEnabled=false;
+			CancelInvoke("Touch");
 			
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount")+1);
 	
