@@ -364,9 +364,9 @@ public class Level34 : MonoBehaviour {
 		
 		
 		
-		// ShipNum comes from PlayerPrefs and is never written here. While it stays below 1,
-		// LevelEnd is queued again on every frame.
-		if(PlayerPrefs.GetInt("ShipNum")<1)
+		// ShipNum comes from PlayerPrefs and is never written here. Once it drops below 1,
+		// LevelEnd is queued a single time, guarded by the win flag.
+		if(PlayerPrefs.GetInt("ShipNum")<1 && PlayerPrefs.GetInt("Victory")==0)
 		{
 			Pause.btnPause.collider2D.enabled=false;
 			
@@ -382,6 +382,7 @@ public class Level34 : MonoBehaviour {
 		if(Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory")==1 && TouchEnabled==true)
 		{
 			TouchEnabled=false;
+			CancelInvoke("Touch");
 			
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount")+1);
 	
