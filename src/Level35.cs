@@ -270,7 +270,7 @@ public class Level35 : MonoBehaviour {
 		
 		// Zero remaining ships means victory. Disabling the pause button first keeps the game from
 		// being paused during the win screen.
-		if (PlayerPrefs.GetInt("ShipNum")<1) {
+		if (PlayerPrefs.GetInt("ShipNum")<1 && PlayerPrefs.GetInt("Victory")==0) {
 			Pause.btnPause.collider2D.enabled=false;
 			PlayerPrefs.SetInt("Victory",1);
 			Invoke("LevelEnd",0f);
@@ -280,6 +280,7 @@ public class Level35 : MonoBehaviour {
 		// is cleared straight away so one tap counts one win and starts one fade.
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory")==1 && TouchEnabled) {
 			TouchEnabled=false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount")+1);
 			// GridCount counts only the wins made with the grid hidden.
 			if (!Grid.renderer.enabled) {
