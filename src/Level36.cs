@@ -269,7 +269,7 @@ public class Level36 : MonoBehaviour {
 		
 		// No remaining ships means victory. The pause button is disabled first so the win screen
 		// cannot be paused.
-		if (PlayerPrefs.GetInt("ShipNum")<1) {
+		if (PlayerPrefs.GetInt("ShipNum")<1 && PlayerPrefs.GetInt("Victory")==0) {
 			Pause.btnPause.collider2D.enabled=false;
 			PlayerPrefs.SetInt("Victory",1);
 			Invoke("LevelEnd",0f);
@@ -279,6 +279,7 @@ public class Level36 : MonoBehaviour {
 		// TouchEnabled first makes one tap count one win and start one fade.
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory")==1 && TouchEnabled) {
 			TouchEnabled=false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount")+1);
 			// GridCount counts only the wins made with the grid hidden.
 			if (!Grid.renderer.enabled) {
