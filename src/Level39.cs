@@ -302,9 +302,8 @@ public class Level39 : MonoBehaviour {
 		animStar3.SetInteger ("Stars", Stars);
 		animTap.SetBool ("TouchEnabled", TouchEnabled);
 		
-		// This stays true once no ships are left, so the steps inside repeat every frame after
-		// that.
-		if (PlayerPrefs.GetInt("ShipNum") < 1) {
+		// Once no ships are left, the steps inside run a single time, since they set Victory.
+		if (PlayerPrefs.GetInt("ShipNum") < 1 && PlayerPrefs.GetInt("Victory") == 0) {
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
 			Invoke ("LevelEnd", 0);
@@ -314,6 +313,7 @@ public class Level39 : MonoBehaviour {
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled) {
 			// Cleared first so that one tap adds to WinCount only once.
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			
 			// GridCount records wins played with the grid hidden.
