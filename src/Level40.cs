@@ -297,9 +297,8 @@ public class Level40 : MonoBehaviour {
 		animStar3.SetInteger ("Stars", Stars);
 		animTap.SetBool ("TouchEnabled", TouchEnabled);
 		
-		// This stays true once no ships are left, so the steps inside repeat every frame after
-		// that.
-		if (PlayerPrefs.GetInt("ShipNum") < 1) {
+		// Runs once when no ships are left; Victory is set inside, so later frames skip it.
+		if (PlayerPrefs.GetInt("ShipNum") < 1 && PlayerPrefs.GetInt("Victory") == 0) {
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
 			Invoke ("LevelEnd", 0);
@@ -308,6 +307,7 @@ public class Level40 : MonoBehaviour {
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled) {
 			// Cleared first so that one tap adds to WinCount only once.
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			
 			// GridCount records wins played with the grid hidden.
