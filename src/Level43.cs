@@ -349,6 +349,7 @@ public class Level43 : MonoBehaviour {
 
             // Cleared before counting so one tap adds exactly one win before the scene changes.
             TouchEnabled = false;
+            CancelInvoke("Touch");
 
             PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 
