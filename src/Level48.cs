@@ -161,6 +161,7 @@ public class Level48 : MonoBehaviour {
 		// This clears the shared Victory flag so the tap handler and the victory animator don't
 		// see a win left over from an earlier stage.
 		PlayerPrefs.SetInt ("Victory", 0);
+		Victory = false;
 		TouchEnabled = false;
 		animFadeIN.Play ("FadeIN");
 		animLoadIN.Play ("LoadIN");
@@ -350,8 +351,9 @@ public class Level48 : MonoBehaviour {
 		animTap.SetBool ("TouchEnabled", TouchEnabled);
 
 		// A win needs the ShipNum count to reach zero while the head still has health above zero.
-		if (PlayerPrefs.GetInt ("ShipNum") < 1 && Head.Health >0) 
+		if (PlayerPrefs.GetInt ("ShipNum") < 1 && Head.Health >0 && !Victory) 
 		{
+			Victory = true;
 			// The pause button is turned off so the stage can't be paused over the victory screen.
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
@@ -365,6 +367,7 @@ public class Level48 : MonoBehaviour {
 			// TouchEnabled is cleared first so a second tap before the scene changes doesn't add
 			// to the counts again.
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount")+1);
 			// GridCount goes up only for wins finished with the grid hidden at the moment of the
 			// tap.
