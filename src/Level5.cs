@@ -133,7 +133,7 @@ public class Level5 : MonoBehaviour
 		
 		// "ShipNum" is kept by the ship scripts; below 1 means all twelve ships are gone and the
 		// stage is won.
-		if (PlayerPrefs.GetInt("ShipNum") < 1)			//Daca nu exista nici o nava
+		if (PlayerPrefs.GetInt("ShipNum") < 1 && PlayerPrefs.GetInt("Victory") == 0)			//Daca nu exista nici o nava
 		{
 			Pause.btnPause.collider2D.enabled = false;	//Se dezativeaza butonul de pauza
 			PlayerPrefs.SetInt("Victory", 1);		//Victory e pus pe 1
@@ -146,6 +146,7 @@ public class Level5 : MonoBehaviour
 		{
 			// Cleared before counting so the following frames don't add the same win again.
 			TouchEnabled = false;								//Block Touch
+			CancelInvoke("Touch");
 			
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);		//Se incrementeaza numarul de levele trecute
 			
