@@ -482,7 +482,7 @@ public class Level50 : MonoBehaviour
 		
 		// A win needs "ShipNum" below 1 while Head.Health is still positive. The pause button is
 		// disabled so the result screen cannot be paused.
-		if(PlayerPrefs.GetInt("ShipNum") < 1 && Head.Health > 0)
+		if(PlayerPrefs.GetInt("ShipNum") < 1 && Head.Health > 0 && PlayerPrefs.GetInt("Victory") == 0)
 		{
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
@@ -498,6 +498,7 @@ public class Level50 : MonoBehaviour
 				// Cleared first so that later frames before the scene loads cannot count the same
 				// win twice.
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				
 				// GridCount goes up only for wins finished with the grid hidden.
