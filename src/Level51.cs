@@ -429,7 +429,7 @@ public class Level51 : MonoBehaviour
 		
 		// A win needs "ShipNum" below 1 while Head.Health is still positive. The pause button is
 		// disabled so the game cannot be paused over the result screen.
-		if(PlayerPrefs.GetInt("ShipNum") < 1 && Head.Health > 0)
+		if(PlayerPrefs.GetInt("ShipNum") < 1 && Head.Health > 0 && PlayerPrefs.GetInt("Victory") == 0)
 		{
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
@@ -445,6 +445,7 @@ public class Level51 : MonoBehaviour
 				// Cleared first so that later frames in the 0.25 s before the scene loads cannot
 				// count the same win twice.
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				
 				// GridCount goes up only for wins finished with the grid overlay hidden.
