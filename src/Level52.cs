@@ -391,7 +391,7 @@ public class Level52 : MonoBehaviour
         animTap.SetBool("TouchEnabled", TouchEnabled);
 		// A win needs no ships left and health above zero. Disabling the pause button stops the
 		// game from being paused over the result screen.
-		if (PlayerPrefs.GetInt ("ShipNum") < 1 && Head.Health > 0) {
+		if (PlayerPrefs.GetInt ("ShipNum") < 1 && Head.Health > 0 && PlayerPrefs.GetInt ("Victory") == 0) {
 			Pause.btnPause.collider2D.enabled = false;	
 		
 			PlayerPrefs.SetInt ("Victory", 1);
@@ -405,6 +405,7 @@ public class Level52 : MonoBehaviour
 		if (Input.GetMouseButtonDown (0) && PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled) {
 			
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt ("WinCount", PlayerPrefs.GetInt ("WinCount") + 1);
 			
 			// Wins made with the grid hidden are counted separately in "GridCount".
