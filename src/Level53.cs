@@ -389,7 +389,7 @@ public class Level53 : MonoBehaviour
 		animTap.SetBool("TouchEnabled", TouchEnabled);
 		// Winning needs zero ships left with health still above zero. The pause button is disabled
 		// so the result screen cannot be paused.
-		if (PlayerPrefs.GetInt ("ShipNum") < 1 && Head.Health > 0) {
+		if (PlayerPrefs.GetInt ("ShipNum") < 1 && Head.Health > 0 && PlayerPrefs.GetInt ("Victory") == 0) {
 			Pause.btnPause.collider2D.enabled = false;	
 			
 			PlayerPrefs.SetInt ("Victory", 1);
@@ -403,6 +403,7 @@ public class Level53 : MonoBehaviour
 		if (Input.GetMouseButtonDown (0) && PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled) {
 			
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt ("WinCount", PlayerPrefs.GetInt ("WinCount") + 1);
 			
 			// Wins with the grid hidden also raise "GridCount".
