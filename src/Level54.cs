@@ -384,9 +384,9 @@ public class Level54 : MonoBehaviour {
 		
 		animTap.SetBool("TouchEnabled", TouchEnabled);
 		
-		// This check stays true on every frame once the count falls below 1, so LevelEnd is
-		// invoked again each frame and the stars are recomputed from the current Health.
-		if (PlayerPrefs.GetInt("ShipNum") < 1 && Head.Health > 0) {
+		// This check passes only while Victory is still 0, so LevelEnd is invoked once and the
+		// stars are computed from the Health at the win.
+		if (PlayerPrefs.GetInt("ShipNum") < 1 && Head.Health > 0 && PlayerPrefs.GetInt("Victory") == 0) {
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt("Victory", 1);
 			Invoke("LevelEnd", 0);
@@ -395,6 +395,7 @@ public class Level54 : MonoBehaviour {
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled == true) {
 			
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			
 			// Touch is switched off before anything else so the same click cannot count the win
 			// twice before the menu loads.
