@@ -369,7 +369,7 @@ public class Level58 : MonoBehaviour {
 		
 		// A win needs both the "ShipNum" preference below 1 and health left. A loss with ships
 		// still alive never reaches this point.
-		if (PlayerPrefs.GetInt ("ShipNum") < 1 && Head.Health > 0) {
+		if (PlayerPrefs.GetInt ("ShipNum") < 1 && Head.Health > 0 && PlayerPrefs.GetInt ("Victory") == 0) {
 			Pause.btnPause.collider2D.enabled = false;
 			PlayerPrefs.SetInt ("Victory", 1);		
 			Invoke ("LevelEnd", 0f);
@@ -380,6 +380,7 @@ public class Level58 : MonoBehaviour {
 		// Clearing the flag first stops a second tap from counting the win twice.
 		if (Input.GetMouseButtonDown (0) && PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled) {
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt ("WinCount", PlayerPrefs.GetInt ("WinCount") + 1);	
 			
 			// "GridCount" only counts wins finished with the grid hidden.
