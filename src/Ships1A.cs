@@ -46,12 +46,14 @@ public class Ships1A : MonoBehaviour {
 		S1A.renderer.material.color = Color.white;
 		S1A.collider2D.enabled = true;
 		Invoke ("Fire1AGo", 7.5f);
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 7.5f, 1.96f);
 	}
 	
 	public void Ship1AEnd ()
 	{
 		Ship1A = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 
