@@ -131,6 +131,7 @@ public void OnCollisionEnter2D(Collision2D Col)
  
  // Freezing the animator makes later Stab and nuke checks fail for this ship.
  animShip1B.speed = 0; 
+ S1B.collider2D.enabled = false; 
  // Six toggles 0.1 s apart flash the ship red three times, ending visible at 0.5 s before the kill
  // is counted at 0.6 s.
  Invoke("Ship1BDead1", 0);
