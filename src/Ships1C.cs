@@ -34,6 +34,7 @@ public class Ships1C : MonoBehaviour {
 	
 	public void Ship1CGo(){
 		Ship1C = true;
+		Health1C = 3;
 		animShip1C.speed = 1;
 		// The renderer is turned back on because End hides it after a bomb run.
 		S1C.renderer.enabled = true;
@@ -81,6 +82,7 @@ public class Ships1C : MonoBehaviour {
 	}
 	
 	public void Ship1CInked1(){
+		S1C.collider2D.enabled = false;
 		S1C.renderer.enabled = false;
 	}
 	
