@@ -50,14 +50,16 @@ public class Ships1D : MonoBehaviour
 		this.S1D.renderer.material.color = Color.white;
 		this.S1D.collider2D.enabled = true;
 		base.Invoke("Fire1DGo", 4f);
-		// The repeating Cannon call is never cancelled here; it stays silent once Health1D is
+		// The repeating Cannon call is cancelled in Ship1DEnd; it stays silent once Health1D is
 		// zero.
+		base.CancelInvoke("Cannon");
 		base.InvokeRepeating("Cannon", 4f, 1.96f);
 	}
 
 	public void Ship1DEnd()
 	{
 		this.Ship1D = false;
+		base.CancelInvoke("Cannon");
 		base.Invoke("LowerCount", 0.1f);
 	}
 
@@ -98,7 +100,7 @@ public class Ships1D : MonoBehaviour
 
 	public void OnCollisionEnter2D(Collision2D Col)
 	{
-		if (Col.gameObject.name == "Arm1")
+		if (Col.gameObject.name == "Arm1" && this.Health1D > 0)
 		{
 			// Zeroing health stops both the pending Fire1DGo and the cannon sound.
 			this.Health1D = 0;
