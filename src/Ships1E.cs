@@ -40,8 +40,9 @@ public class Ships1E : MonoBehaviour {
 		S1E.renderer.material.color = Color.white;
 		S1E.collider2D.enabled = true;
 		// The three cannons start 0.5 seconds apart, from 10.5 to 11.5 seconds, each with its own
-		// repeating sound every 2.65 seconds. The repeats are never cancelled and go quiet only
-		// once Health1E reaches 0.
+		// repeating sound every 2.65 seconds. Repeats left from an earlier run are cancelled first;
+		// the new ones go quiet once Health1E reaches 0.
+		CancelInvoke ("Cannon");
 		Invoke ("Fire1E1Go", 10.5f);
 		Invoke ("Fire1E2Go", 11f);
 		Invoke ("Fire1E3Go", 11.5f);
@@ -52,6 +53,7 @@ public class Ships1E : MonoBehaviour {
 
 	public void Ship1EEnd () {
 		Ship1E = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 
@@ -89,7 +91,7 @@ public class Ships1E : MonoBehaviour {
 	}
 
 	public void OnCollisionEnter2D (Collision2D Col){
-		if (Col.gameObject.name == "Arm1") {
+		if (Col.gameObject.name == "Arm1" && Health1E > 0) {
 			// Five arm hits are needed. Only the hit that lands exactly on 0 runs the death
 			// sequence.
 			Health1E --;
@@ -113,9 +115,9 @@ public class Ships1E : MonoBehaviour {
 				Invoke("Ship1EEnd", 0.6f);
 			}
 		}
-		if (Col.gameObject.name == "Nuke") {
-			// Unlike the single-cannon ships, the nuke here has no already-dead check. A nuke
-			// after a smash still plays the sound, runs the ink flashes and counts the ink.
+		if (Col.gameObject.name == "Nuke" && Health1E > 0) {
+			// A nuke acts only while the ship is alive. A nuke after a smash or an earlier
+			// nuke plays no sound, runs no ink flashes and does not count the ink.
 			if (PlayerPrefs.GetInt("Sound") == 1) {
 				Inked.Play ();
 			}
