@@ -49,12 +49,14 @@ public class Ships2A : MonoBehaviour {
 		S2A.renderer.material.color = Color.white;
 		S2A.collider2D.enabled = true;
 		Invoke ("Fire2AGo", 7.5f);
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 7.5f, 1.96f);
 	}
 	
 	public void Ship2AEnd ()
 	{
 		Ship2A = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 	
