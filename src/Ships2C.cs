@@ -34,6 +34,7 @@ public class Ships2C : MonoBehaviour {
 	
 	public void Ship2CGo(){
 		Ship2C = true;
+		Health2C = 3;
 		animShip2C.speed = 1;
 		S2C.renderer.material.color = Color.white;
 		S2C.collider2D.enabled = true;
@@ -79,6 +80,7 @@ public class Ships2C : MonoBehaviour {
 	}
 	
 	public void Ship2CInked1(){
+		S2C.collider2D.enabled = false;
 		S2C.renderer.enabled = false;
 	}
 	
