@@ -50,14 +50,16 @@ public class Ships2D : MonoBehaviour
 		this.S2D.renderer.material.color = Color.white;
 		this.S2D.collider2D.enabled = true;
 		base.Invoke("Fire2DGo", 4f);
-		// The repeating Cannon call is never cancelled here; it stays silent once Health2D is
-		// zero.
+		// Any earlier repeating Cannon call is cancelled before a new one starts; it stays silent
+		// once Health2D is zero.
+		base.CancelInvoke("Cannon");
 		base.InvokeRepeating("Cannon", 4f, 1.96f);
 	}
 
 	public void Ship2DEnd()
 	{
 		this.Ship2D = false;
+		base.CancelInvoke("Cannon");
 		base.Invoke("LowerCount", 0.1f);
 	}
 
@@ -98,7 +100,7 @@ public class Ships2D : MonoBehaviour
 
 	public void OnCollisionEnter2D(Collision2D Col)
 	{
-		if (Col.gameObject.name == "Arm2")
+		if (Col.gameObject.name == "Arm2" && this.animShip2D.speed == 1f && this.Ship2D)
 		{
 			// Zeroing health stops both the pending Fire2DGo and the cannon sound.
 			this.Health2D = 0;
@@ -177,6 +179,7 @@ public class Ships2D : MonoBehaviour
 	{
 		this.S2D.tag = "Inked";
 		this.Ship2D = false;
+		base.CancelInvoke("Cannon");
 		PlayerPrefs.SetInt("InkCount", PlayerPrefs.GetInt("InkCount") + 1);
 	}
 }
