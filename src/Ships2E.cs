@@ -67,6 +67,7 @@ public class Ships2E : MonoBehaviour {
 		Invoke("Fire2E1Go", 10.5f);
 		Invoke("Fire2E2Go", 11f);
 		Invoke("Fire2E3Go", 11.5f);
+		CancelInvoke("Cannon");
 		InvokeRepeating("Cannon", 10.5f, 2.65f);
 		InvokeRepeating("Cannon", 11f, 2.65f);
 		InvokeRepeating("Cannon", 11.5f, 2.65f);
@@ -76,6 +77,7 @@ public class Ships2E : MonoBehaviour {
 	public void Ship2EEnd () {
 		
 		Ship2E = false;
+		CancelInvoke("Cannon");
 		Invoke("LowerCount", 0.1f);
 		
 	}
@@ -126,7 +128,7 @@ public class Ships2E : MonoBehaviour {
 	public void OnCollisionEnter2D (Collision2D Col) {
 
 		// Health only reaches 0 from exactly 1, so the sinking sequence runs on the fifth hit.
-		if (Col.gameObject.name == "Arm2") {
+		if (Col.gameObject.name == "Arm2" && Health2E > 0) {
 			Health2E--;			
 			Invoke("Ship2EHit1", 0);
 			Invoke("Ship2EHit2", 0.2f);
@@ -154,7 +156,7 @@ public class Ships2E : MonoBehaviour {
 			}
 		}
 
-		if (Col.gameObject.name == "Nuke") {
+		if (Col.gameObject.name == "Nuke" && Health2E > 0) {
 			if (PlayerPrefs.GetInt("Sound") == 1) {
 				Inked.Play();
 			}
