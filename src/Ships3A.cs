@@ -45,11 +45,13 @@ public class Ships3A : MonoBehaviour
 		// The cannon starts only after 7.5 s. Fire3AGo re-checks health so that a ship already
 		// sunk never starts firing.
 		Invoke("Fire3AGo", 7.5f);
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 7.5f, 1.96f);
 	}
 
 	public void Ship3AEnd (){
 		Ship3A = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 	
