@@ -34,6 +34,7 @@ public class Ships3C : MonoBehaviour {
 	
 	public void Ship3CGo(){
 		Ship3C = true;
+		Health3C = 3;
 		animShip3C.speed = 1;
 		S3C.renderer.material.color = Color.white;
 		S3C.collider2D.enabled = true;
@@ -78,6 +79,7 @@ public class Ships3C : MonoBehaviour {
 	}
 	
 	public void Ship3CInked1(){
+		S3C.collider2D.enabled = false;
 		S3C.renderer.enabled = false;
 	}
 	
