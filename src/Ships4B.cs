@@ -136,6 +136,7 @@ public void OnCollisionEnter2D(Collision2D Col)
  if (Col.gameObject.name == "Arm4")//Ninja Arm 4
  {
  if(PlayerPrefs.GetInt("Sound") == 1) {Smashed.Play();}
+ S4B.collider2D.enabled = false;
  
  // Freezing the animator blocks the pending stab and any later ink.
  animShip4B.speed = 0; 
