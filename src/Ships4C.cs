@@ -34,6 +34,8 @@ public class Ships4C : MonoBehaviour {
 	
 	public void Ship4CGo(){
 		Ship4C = true;
+		Health4C = 3;
+		S4C.renderer.enabled = true;
 		animShip4C.speed = 1;
 		S4C.renderer.material.color = Color.white;
 		// Unlike the other bombers, this ship cannot be struck until Collider runs 2.58 s into the
@@ -81,6 +83,7 @@ public class Ships4C : MonoBehaviour {
 	}
 	
 	public void Ship4CInked1(){
+		S4C.collider2D.enabled = false;
 		S4C.renderer.enabled = false;
 	}
 	
