@@ -39,13 +39,15 @@ public class Ships4D : MonoBehaviour {
 		S4D.collider2D.enabled = false;
 		Invoke ("Collider", 1.5f);
 		Invoke ("Fire4DGo", 4);
-		// The cannon sound repeats every 1.96 seconds from 4 seconds on, and nothing here cancels
-		// it; Cannon stays silent only because Health4D drops to 0.
+		// The cannon sound repeats every 1.96 seconds from 4 seconds on until Ship4DEnd cancels
+		// it; Cannon stays silent while Health4D is 0.
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 4f, 1.96f);
 	}
 
 	public void Ship4DEnd () {
 		Ship4D = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 
@@ -79,7 +81,7 @@ public class Ships4D : MonoBehaviour {
 	}
 
 	public void OnCollisionEnter2D (Collision2D Col){
-		if (Col.gameObject.name == "Arm4") {
+		if (Col.gameObject.name == "Arm4" && Health4D > 0) {
 			Health4D = 0;
 			animShip4D.speed = 0;
 			Fire4D = false;
