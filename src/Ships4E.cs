@@ -66,6 +66,7 @@ public class Ships4E : MonoBehaviour {
 		Invoke("Fire4E1Go", 10.5f);
 		Invoke("Fire4E2Go", 11f);
 		Invoke("Fire4E3Go", 11.5f);
+		CancelInvoke("Cannon");
 		InvokeRepeating("Cannon", 10.5f, 2.65f);
 		InvokeRepeating("Cannon", 11f, 2.65f);
 		InvokeRepeating("Cannon", 11.5f, 2.65f);
@@ -76,6 +77,7 @@ public class Ships4E : MonoBehaviour {
 		
 		Ship4E = false;
 		Invoke("LowerCount", 0.1f);
+		CancelInvoke("Cannon");
 		
 	}
 	
@@ -124,7 +126,7 @@ public class Ships4E : MonoBehaviour {
 	
 	public void OnCollisionEnter2D (Collision2D Col) {
 
-		if (Col.gameObject.name == "Arm4") {
+		if (Col.gameObject.name == "Arm4" && Health4E > 0) {
 			Health4E--;			
 			Invoke("Ship4EHit1", 0);
 			Invoke("Ship4EHit2", 0.2f);
