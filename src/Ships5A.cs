@@ -43,6 +43,7 @@ public class Ships5A : MonoBehaviour
 		S5A.renderer.material.color = Color.white;
 		S5A.collider2D.enabled = true;
 		Invoke("Fire5AGo", 7.5f);
+		CancelInvoke ("Cannon");
 		// The first shot is at 7.5 s, then one every 1.96 s. Cannon stays silent once health
 		// reaches 0.
 		InvokeRepeating ("Cannon", 7.5f, 1.96f);
@@ -50,6 +51,7 @@ public class Ships5A : MonoBehaviour
 
 	public void Ship5AEnd (){
 		Ship5A = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 	
