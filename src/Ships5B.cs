@@ -124,7 +124,7 @@ void LowerCount()
 //Check if Ninja has died.
 public void OnCollisionEnter2D(Collision2D Col) 
 {
- if (Col.gameObject.name == "Arm5")//Ninja Arm 5
+ if (Col.gameObject.name == "Arm5" && animShip5B.speed == 1)//Ninja Arm 5
  {
  if(PlayerPrefs.GetInt("Sound") == 1) {Smashed.Play();}
  
