@@ -35,6 +35,7 @@ public class Ships5C : MonoBehaviour {
 	
 	public void Ship5CGo(){
 		Ship5C = true;
+		Health5C = 3;
 		animShip5C.speed = 1;
 		S5C.renderer.material.color = Color.white;
 		S5C.collider2D.enabled = true;
@@ -79,6 +80,7 @@ public class Ships5C : MonoBehaviour {
 	}
 	
 	public void Ship5CInked1(){
+		S5C.collider2D.enabled = false;
 		S5C.renderer.enabled = false;
 	}
 	
