@@ -37,11 +37,13 @@ public class Ships5D : MonoBehaviour {
 		Invoke ("Fire5DGo", 4);
 		// The cannon sound repeats every 1.96 seconds from 4 seconds on and is muted only by
 		// Health5D being 0.
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 4f, 1.96f);
 	}
 	
 	public void Ship5DEnd () {
 		Ship5D = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 	
@@ -75,7 +77,7 @@ public class Ships5D : MonoBehaviour {
 	}
 	
 	public void OnCollisionEnter2D (Collision2D Col){
-		if (Col.gameObject.name == "Arm5") {
+		if (Col.gameObject.name == "Arm5" && Health5D > 0) {
 			Health5D = 0;
 			animShip5D.speed = 0;
 			Fire5D = false;
