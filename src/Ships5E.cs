@@ -67,6 +67,7 @@ public class Ships5E : MonoBehaviour {
 		Invoke("Fire5E1Go", 10.5f);
 		Invoke("Fire5E2Go", 11f);
 		Invoke("Fire5E3Go", 11.5f);
+		CancelInvoke("Cannon");
 		InvokeRepeating("Cannon", 10.5f, 2.65f);
 		InvokeRepeating("Cannon", 11f, 2.65f);
 		InvokeRepeating("Cannon", 11.5f, 2.65f);
@@ -76,6 +77,7 @@ public class Ships5E : MonoBehaviour {
 	public void Ship5EEnd () {
 		
 		Ship5E = false;
+		CancelInvoke("Cannon");
 		Invoke("LowerCount", 0.1f);
 		
 	}
@@ -126,7 +128,7 @@ public class Ships5E : MonoBehaviour {
 	public void OnCollisionEnter2D (Collision2D Col) {
 
 		// Health only reaches 0 from exactly 1, so the sinking sequence runs on the fifth hit.
-		if (Col.gameObject.name == "Arm5") {
+		if (Col.gameObject.name == "Arm5" && Health5E > 0) {
 			Health5E--;			
 			Invoke("Ship5EHit1", 0);
 			Invoke("Ship5EHit2", 0.2f);
@@ -152,7 +154,7 @@ public class Ships5E : MonoBehaviour {
 			}
 		}
 
-		if (Col.gameObject.name == "Nuke") {
+		if (Col.gameObject.name == "Nuke" && Health5E > 0) {
 			if (PlayerPrefs.GetInt("Sound") == 1) {
 				Inked.Play();
 			}
