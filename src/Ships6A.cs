@@ -45,11 +45,13 @@ public class Ships6A : MonoBehaviour
 		Invoke("Fire6AGo", 7.5f);
 		// The cannon begins at 7.5 s and repeats every 1.96 s. Sound only plays while health is
 		// above 0.
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 7.5f, 1.96f);
 	}
 
 	public void Ship6AEnd (){
 		Ship6A = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 	
