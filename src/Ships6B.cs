@@ -124,7 +124,7 @@ void LowerCount()
 //Check if Ninja has died.
 public void OnCollisionEnter2D(Collision2D Col) 
 {
- if (Col.gameObject.name == "Arm6")//Ninja Arm 6
+ if (Col.gameObject.name == "Arm6" && animShip6B.speed == 1 && Ship6B)//Ninja Arm 6
  {
  if(PlayerPrefs.GetInt("Sound") == 1) {Smashed.Play();}
  
