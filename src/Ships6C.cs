@@ -44,6 +44,7 @@ public class Ships6C : MonoBehaviour
 	public void Ship6CGo()
 	{
 		this.Ship6C = true;
+		this.Health6C = 3;
 		this.animShip6C.speed = 1f;
 		this.S6C.renderer.material.color = Color.white;
 		this.S6C.collider2D.enabled = true;
@@ -91,6 +92,7 @@ public class Ships6C : MonoBehaviour
 
 	public void Ship6CInked1()
 	{
+		this.S6C.collider2D.enabled = false;
 		this.S6C.renderer.enabled = false;
 	}
 
@@ -118,7 +120,7 @@ public class Ships6C : MonoBehaviour
 			this.Health6C--;
 			base.Invoke("Ship6CHit1", 0f);
 			base.Invoke("Ship6CHit2", 0.2f);
-			// Health6C is never reset in Ship6CGo, so a reused ship keeps its reduced health; at
+			// Health6C is reset in Ship6CGo, so each launch starts at full health; at
 			// exactly zero the death sequence runs once.
 			if (this.Health6C == 0)
 			{
