@@ -37,11 +37,13 @@ public class Ships6D : MonoBehaviour {
 		Invoke ("Fire6DGo", 4);
 		// The cannon sound repeats every 1.96 seconds from 4 seconds on and is muted only by
 		// Health6D being 0.
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 4f, 1.96f);
 	}
 	
 	public void Ship6DEnd () {
 		Ship6D = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 	
@@ -75,7 +77,7 @@ public class Ships6D : MonoBehaviour {
 	}
 	
 	public void OnCollisionEnter2D (Collision2D Col){
-		if (Col.gameObject.name == "Arm6") {
+		if (Col.gameObject.name == "Arm6" && Health6D > 0) {
 			Health6D = 0;
 			animShip6D.speed = 0;
 			Fire6D = false;
