@@ -67,6 +67,7 @@ public class Ships6E : MonoBehaviour {
 		Invoke("Fire6E1Go", 10.5f);
 		Invoke("Fire6E2Go", 11f);
 		Invoke("Fire6E3Go", 11.5f);
+		CancelInvoke("Cannon");
 		InvokeRepeating("Cannon", 10.5f, 2.65f);
 		InvokeRepeating("Cannon", 11f, 2.65f);
 		InvokeRepeating("Cannon", 11.5f, 2.65f);
@@ -76,6 +77,7 @@ public class Ships6E : MonoBehaviour {
 	public void Ship6EEnd () {
 		
 		Ship6E = false;
+		CancelInvoke("Cannon");
 		Invoke("LowerCount", 0.1f);
 		
 	}
@@ -126,7 +128,7 @@ public class Ships6E : MonoBehaviour {
 	public void OnCollisionEnter2D (Collision2D Col) {
 
 		// Health only reaches 0 from exactly 1, so the sinking sequence runs on the fifth hit.
-		if (Col.gameObject.name == "Arm6") {
+		if (Col.gameObject.name == "Arm6" && Health6E > 0) {
 			Health6E--;			
 			Invoke("Ship6EHit1", 0);
 			Invoke("Ship6EHit2", 0.2f);
@@ -152,7 +154,7 @@ public class Ships6E : MonoBehaviour {
 			}
 		}
 
-		if (Col.gameObject.name == "Nuke") {
+		if (Col.gameObject.name == "Nuke" && Health6E > 0) {
 			if (PlayerPrefs.GetInt("Sound") == 1) {
 				Inked.Play();
 			}
