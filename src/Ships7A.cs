@@ -44,11 +44,13 @@ public class Ships7A : MonoBehaviour
 		S7A.collider2D.enabled = true;
 		Invoke("Fire7AGo", 7.5f);
 		// Firing starts at 7.5 s with a 1.96 s repeat. Cannon is silent once health is 0.
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 7.5f, 1.96f);
 	}
 
 	public void Ship7AEnd (){
 		Ship7A = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 	
