@@ -124,7 +124,7 @@ void LowerCount()
 //Check if Ninja has died.
 public void OnCollisionEnter2D(Collision2D Col) 
 {
- if (Col.gameObject.name == "Arm7")//Ninja Arm 7
+ if (Col.gameObject.name == "Arm7" && animShip7B.speed == 1)//Ninja Arm 7
  {
  if(PlayerPrefs.GetInt("Sound") == 1) {Smashed.Play();}
  
