@@ -44,6 +44,7 @@ public class Ships7C : MonoBehaviour
 	public void Ship7CGo()
 	{
 		this.Ship7C = true;
+		this.Health7C = 3;
 		this.animShip7C.speed = 1f;
 		this.S7C.renderer.material.color = Color.white;
 		this.S7C.collider2D.enabled = true;
@@ -91,6 +92,7 @@ public class Ships7C : MonoBehaviour
 
 	public void Ship7CInked1()
 	{
+		this.S7C.collider2D.enabled = false;
 		this.S7C.renderer.enabled = false;
 	}
 
@@ -118,8 +120,8 @@ public class Ships7C : MonoBehaviour
 			this.Health7C--;
 			base.Invoke("Ship7CHit1", 0f);
 			base.Invoke("Ship7CHit2", 0.2f);
-			// Health7C is never reset in Ship7CGo, so a reused ship keeps its reduced health; at
-			// exactly zero the death sequence runs once.
+			// Health7C is reset in Ship7CGo, so each launch takes three hits; at exactly zero the
+			// death sequence runs once.
 			if (this.Health7C == 0)
 			{
 				if (PlayerPrefs.GetInt("Sound") == 1)
