@@ -37,11 +37,13 @@ public class Ships7D : MonoBehaviour {
 		Invoke ("Fire7DGo", 4);
 		// The cannon sound repeats every 1.96 seconds from 4 seconds on and is muted only by
 		// Health7D being 0.
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 4f, 1.96f);
 	}
 	
 	public void Ship7DEnd () {
 		Ship7D = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 	
@@ -75,7 +77,7 @@ public class Ships7D : MonoBehaviour {
 	}
 	
 	public void OnCollisionEnter2D (Collision2D Col){
-		if (Col.gameObject.name == "Arm7") {
+		if (Col.gameObject.name == "Arm7" && animShip7D.speed == 1f && Ship7D) {
 			Health7D = 0;
 			animShip7D.speed = 0;
 			Fire7D = false;
