@@ -42,14 +42,16 @@ public class Ships7E : MonoBehaviour {
 		Invoke("Fire7E2Go", 11.0f);
 		Invoke("Fire7E3Go", 11.5f);
 		// Three repeating calls to the same method, so the cannon sound plays three times per 2.65
-		// second cycle, offset by half a second. Nothing cancels them; the health check in Cannon
+		// second cycle, offset by half a second. Ship7EEnd cancels them; the health check in Cannon
 		// mutes them after sinking.
+		CancelInvoke("Cannon");
 		InvokeRepeating("Cannon", 10.5f, 2.65f);
 		InvokeRepeating("Cannon", 11.0f, 2.65f);
 		InvokeRepeating("Cannon", 11.5f, 2.65f);
 	}
 	public void Ship7EEnd () {
 		Ship7E = false;
+		CancelInvoke("Cannon");
 		// The tag is cleared a tenth of a second after the ship flag drops.
 		Invoke("LowerCount", 0.1f);
 	}
@@ -81,7 +83,7 @@ public class Ships7E : MonoBehaviour {
 		S7E.renderer.enabled = true;
 	}
 	public void OnCollisionEnter2D (Collision2D Col) {
-		if (Col.gameObject.name == "Arm7") {
+		if (Col.gameObject.name == "Arm7" && Health7E > 0) {
 			Health7E = Health7E - 1;
 			Invoke("Ship7EHit1", 0);
 			Invoke("Ship7EHit2", 0.2f);
@@ -109,7 +111,7 @@ public class Ships7E : MonoBehaviour {
 		}
 		// Ink skips the health count and sinks the ship at once with black blinks. The ship flag
 		// is lowered in InkedCount rather than through Ship7EEnd.
-		if (Col.gameObject.name == "Nuke") {
+		if (Col.gameObject.name == "Nuke" && Health7E > 0) {
 			if (PlayerPrefs.GetInt("Sound") == 1){
 				Inked.Play();
 			}
