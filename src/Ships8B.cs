@@ -109,6 +109,7 @@ public class Ships8B : MonoBehaviour {
 			// Freezing the animator here is what cancels the pending stab and blocks a later
 			// inking.
 			animShip8B.speed = 0;
+			S8B.collider2D.enabled = false;
 			
 			// Six alternating steps 0.1 s apart blink the wreck three times. Stats and the end of
 			// the run follow at 0.6 s, after the last red frame.
