@@ -44,6 +44,7 @@ public class Ships8C : MonoBehaviour
 	public void Ship8CGo()
 	{
 		this.Ship8C = true;
+		this.Health8C = 3;
 		this.animShip8C.speed = 1f;
 		this.S8C.renderer.material.color = Color.white;
 		// The collider starts disabled so the ship cannot be hit until Collider runs at 2.58 s.
@@ -93,6 +94,7 @@ public class Ships8C : MonoBehaviour
 
 	public void Ship8CInked1()
 	{
+		this.S8C.collider2D.enabled = false;
 		this.S8C.renderer.enabled = false;
 	}
 
@@ -120,7 +122,7 @@ public class Ships8C : MonoBehaviour
 			this.Health8C--;
 			base.Invoke("Ship8CHit1", 0f);
 			base.Invoke("Ship8CHit2", 0.2f);
-			// Health8C is never reset in Ship8CGo, so a reused ship keeps its reduced health; at
+			// Ship8CGo resets Health8C to 3 on each launch, so a reused ship starts at full health; at
 			// exactly zero the death sequence runs once.
 			if (this.Health8C == 0)
 			{
