@@ -38,11 +38,13 @@ public class Ships8D : MonoBehaviour {
 		Invoke ("Fire8DGo", 4);
 		// The cannon sound repeats every 1.96 seconds from 4 seconds on and is muted only by
 		// Health8D being 0.
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 4f, 1.96f);
 	}
 
 	public void Ship8DEnd () {
 		Ship8D = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 
@@ -76,7 +78,7 @@ public class Ships8D : MonoBehaviour {
 	}
 
 	public void OnCollisionEnter2D (Collision2D Col){
-		if (Col.gameObject.name == "Arm8") {
+		if (Col.gameObject.name == "Arm8" && Health8D > 0) {
 			Health8D = 0;
 			animShip8D.speed = 0;
 			Fire8D = false;
