@@ -39,12 +39,14 @@ public class Ships8E : MonoBehaviour {
 		Invoke("Fire8E1Go", 10.5f);
 		Invoke("Fire8E2Go", 11.0f);
 		Invoke("Fire8E3Go", 11.5f);
+		CancelInvoke("Cannon");
 		InvokeRepeating("Cannon", 10.5f, 2.65f);
 		InvokeRepeating("Cannon", 11.0f, 2.65f);
 		InvokeRepeating("Cannon", 11.5f, 2.65f);
 	}
 	public void Ship8EEnd () {
 		Ship8E = false;
+		CancelInvoke("Cannon");
 		Invoke("LowerCount", 0.1f);
 	}
 	public void Ship8EHit1 () {
@@ -73,7 +75,7 @@ public class Ships8E : MonoBehaviour {
 		S8E.renderer.enabled = true;
 	}
 	public void OnCollisionEnter2D (Collision2D Col) {
-		if (Col.gameObject.name == "Arm8") {
+		if (Col.gameObject.name == "Arm8" && Health8E > 0) {
 			Health8E = Health8E - 1;
 			Invoke("Ship8EHit1", 0);
 			Invoke("Ship8EHit2", 0.2f);
