@@ -155,15 +155,13 @@ public class Tutorial : MonoBehaviour
 			{
 			Arrow8hit = true;
 			}
-		// Stays true until Continue1 clears the flags, so several Continue1 calls can be queued;
-		// each sets the same state.
-		if (Arrow1hit && Arrow2hit && Arrow3hit && Arrow4hit && Arrow5hit && Arrow6hit && Arrow7hit && Arrow8hit)
+		// Stays true until Continue1 clears the flags; Continue1 is queued once.
+		if (Arrow1hit && Arrow2hit && Arrow3hit && Arrow4hit && Arrow5hit && Arrow6hit && Arrow7hit && Arrow8hit && !IsInvoking ("Continue1"))
 			{
 			Invoke ("Continue1", 1.5f);	
 			}
-		// Also true outside step 6 whenever the ink is not full, and Continue2 forces the count to
-		// 7 from any step; Continue2 refills the ink, which stops further calls.
-		if (!Ink.InkFull)
+		// Only during step 6, once the ink is used up; Continue2 refills the ink and is queued once.
+		if (TutorialCount == 6 && !Ink.InkFull && !IsInvoking ("Continue2"))
 			{
 			Invoke ("Continue2", 1.5f);	
 			}
@@ -220,6 +218,7 @@ public class Tutorial : MonoBehaviour
 		{
 		TutorialCount = 7;
 		TouchEnabled = true;
+		Ink.TouchEnabled = false;
 		Ink.InkFull = true;
 		}
 	void Music ()
