@@ -190,6 +190,7 @@ public class Level1 : MonoBehaviour {
 			if (PlayerPrefs.GetInt("Victory") == 1) 
 			{	if(TouchEnabled)
 				{	TouchEnabled = false;
+				CancelInvoke ("Touch");
 				
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") +1); 
 

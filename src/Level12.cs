@@ -208,6 +208,7 @@ public class Level12 : MonoBehaviour
 			{
 				// This is cleared first so that one win adds to WinCount only once.
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				// GridCount counts only wins finished with the grid hidden.
 				if(Grid.renderer.enabled == false)

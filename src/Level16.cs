@@ -200,6 +200,7 @@ public class Level16 : MonoBehaviour {
 			//It will bring player back to levels list
 			if (PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled) {
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount",PlayerPrefs.GetInt("WinCount") + 1);
 				if (Grid.renderer.enabled == false) {
 					PlayerPrefs.SetInt("GridCount",PlayerPrefs.GetInt("GridCount") + 1);

@@ -208,6 +208,7 @@ public class Level17 : MonoBehaviour {
 		// right away keeps the win counters from being incremented more than once.
 		if(Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled) {
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			if(Grid.renderer.enabled == false) {
 				PlayerPrefs.SetInt("GridCount", PlayerPrefs.GetInt("GridCount") + 1);

@@ -261,6 +261,7 @@ public class Level23 : MonoBehaviour {
 		// cleared first so that one tap is counted once.
 		if (Input.GetMouseButtonDown (0) && PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled == true) {
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt ("WinCount", PlayerPrefs.GetInt ("WinCount") + 1);
 
 			// GridCount counts only wins finished with the grid hidden.

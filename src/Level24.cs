@@ -259,6 +259,7 @@ public class Level24 : MonoBehaviour {
 		// so that one tap adds to WinCount once.
 		if (Input.GetMouseButtonDown (0) && PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled == true) {
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt ("WinCount", PlayerPrefs.GetInt ("WinCount") + 1);
 
 			// GridCount counts only wins finished with the grid turned off.

@@ -264,6 +264,7 @@ public class Level25 : MonoBehaviour {
 		// one tap from being counted twice.
 		if (Input.GetMouseButtonDown (0) && PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled == true) {
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt ("WinCount", PlayerPrefs.GetInt ("WinCount") + 1);
 
 			// GridCount counts only wins finished without the grid shown.

@@ -273,6 +273,7 @@ public class Level26 : MonoBehaviour
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled == true)
 		{
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 
 			// "GridCount" rises only for wins taken with the grid hidden, read from the renderer

@@ -273,6 +273,7 @@ public class Level27 : MonoBehaviour
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled == true)
 		{
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			
 			// Counts wins made with the grid hidden, using the renderer state already applied this

@@ -266,6 +266,7 @@ public class Level28 : MonoBehaviour
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled == true)
 		{
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			
 			// Wins with the grid hidden add to "GridCount", judged by the renderer state set this

@@ -289,6 +289,7 @@ public class Level29 : MonoBehaviour
 		{		
 				// Cleared first, so a second tap before the menu loads cannot count the win twice.
 				TouchEnabled = false;
+				CancelInvoke("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				// Counts wins made with the grid overlay hidden.
 				if (Grid.renderer.enabled == false)

@@ -300,6 +300,7 @@ public class Level37 : MonoBehaviour {
 		// keeps one tap from counting twice.
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled){
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			// A win with the grid hidden adds to a separate count.
 			if(Grid.renderer.enabled == false){

@@ -317,6 +317,7 @@ public class Level38 : MonoBehaviour {
 		// first so a single tap is counted once.
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled){
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			if(Grid.renderer.enabled == false){
 				PlayerPrefs.SetInt("GridCount", PlayerPrefs.GetInt("GridCount") + 1);

@@ -172,6 +172,7 @@ public class Level41 : MonoBehaviour {
 		// stops a second tap from counting twice.
 		if(Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled){
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			// GridCount grows only when the grid is hidden at the moment of the tap.
 			if(Grid.renderer.enabled == false){ PlayerPrefs.SetInt("GridCount", PlayerPrefs.GetInt("GridCount") + 1); }

@@ -173,6 +173,7 @@ public class Level42 : MonoBehaviour {
 		// counts only once.
 		if(Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled){
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			// GridCount grows only when the grid is hidden at the moment of the tap.
 			if(Grid.renderer.enabled == false){ PlayerPrefs.SetInt("GridCount", PlayerPrefs.GetInt("GridCount") + 1); }

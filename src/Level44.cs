@@ -343,6 +343,7 @@ public class Level44 : MonoBehaviour {
         if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory") == 1 && TouchEnabled) {
 
             TouchEnabled = false;
+            CancelInvoke("Touch");
 
             PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 

@@ -289,6 +289,7 @@ public class Level45 : MonoBehaviour
 		if (Input.GetMouseButtonDown (0) && PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled == true)
 			{
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt ("WinCount", PlayerPrefs.GetInt ("WinCount") + 1);	
 			// GridCount counts wins finished with the grid hidden.
 			if (!Grid.renderer.enabled)

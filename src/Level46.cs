@@ -386,6 +386,7 @@ public class Level46 : MonoBehaviour {
 			// TouchEnabled first means the counters go up once per tap sequence.
 			if ( PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled) {
 				TouchEnabled = false;
+				CancelInvoke ("Touch");
 				PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 				// GridCount rises only for wins played with the grid hidden.
 				if ( Grid.renderer.enabled == false ) {

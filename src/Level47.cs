@@ -363,6 +363,7 @@ public class Level47 : MonoBehaviour {
 		// TouchEnabled first means the counters go up once.
 		if ( PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled) {
 		TouchEnabled = false;
+		CancelInvoke ("Touch");
 		PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			// GridCount rises only for wins played with the grid hidden.
 			if ( Grid.renderer.enabled == false ) {

@@ -370,6 +370,7 @@ public class Level49 : MonoBehaviour {
 			// TouchEnabled is cleared first so a second tap before the scene changes doesn't add
 			// to the counts again.
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount")+1);
 			// GridCount goes up only for wins finished with the grid hidden at the moment of the
 			// tap.

@@ -381,6 +381,7 @@ public class Level55 : MonoBehaviour {
 			
 			// Touch is cleared first so one click counts the win only once.
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			

@@ -410,6 +410,7 @@ public class Level56 : MonoBehaviour {
 		{
 		    // The flag is cleared first, so a single tap counts the win and starts the exit once.
 		    TouchEnabled = false;
+		    CancelInvoke ("Touch");
 			
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			if (Grid.renderer.enabled == false)

@@ -414,6 +414,7 @@ public class Level57 : MonoBehaviour {
 		{
 		    // Cleared before counting, so one tap records one win and one exit.
 		    TouchEnabled = false;
+		    CancelInvoke ("Touch");
 			
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);
 			if (Grid.renderer.enabled == false)

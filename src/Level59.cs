@@ -362,6 +362,7 @@ public class Level59 : MonoBehaviour {
 		// win is counted once.
 		if (Input.GetMouseButtonDown (0) && PlayerPrefs.GetInt ("Victory") == 1 && TouchEnabled) {
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			PlayerPrefs.SetInt ("WinCount", PlayerPrefs.GetInt ("WinCount") + 1);	
 			
 			// Wins with the grid hidden are tallied separately in "GridCount".

@@ -151,6 +151,7 @@ public class Level6 : MonoBehaviour
 		{
 			// Cleared before counting so the following frames don't add the same win again.
 			TouchEnabled = false;								//Block Touch
+			CancelInvoke("Touch");
 			
 			PlayerPrefs.SetInt("WinCount", PlayerPrefs.GetInt("WinCount") + 1);		//Se incrementeaza numarul de levele trecute
 			

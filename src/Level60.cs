@@ -354,6 +354,7 @@ public class Level60 : MonoBehaviour {
 		//It will bring player back to levels list
 		if (Input.GetMouseButtonDown(0) && PlayerPrefs.GetInt("Victory")==1 && TouchEnabled) {
 			TouchEnabled = false;
+			CancelInvoke("Touch");
 			PlayerPrefs.SetInt("WinCount",PlayerPrefs.GetInt("WinCount") + 1);
 			// The grid counter goes up only when the win was finished with the grid hidden.
 			if (Grid.renderer.enabled == false) {

@@ -143,6 +143,7 @@ public class Level7 : MonoBehaviour {
 			// Cleared first, so a second tap before the scene loads does not add to WinCount
 			// again.
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 			
 			PlayerPrefs.SetInt ("WinCount", PlayerPrefs.GetInt ("WinCount") + 1);
 			

@@ -151,6 +151,7 @@ public class Level8 : MonoBehaviour
 		{
 			// Cleared first so repeated taps before loading count one win only.
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 
 			PlayerPrefs.SetInt ("WinCount", PlayerPrefs.GetInt ("WinCount") + 1);
 

@@ -152,6 +152,7 @@ public class Level9 : MonoBehaviour
 		{
 			// Cleared first so extra taps during the fade do not add more wins.
 			TouchEnabled = false;
+			CancelInvoke ("Touch");
 
 			PlayerPrefs.SetInt ("WinCount", PlayerPrefs.GetInt ("WinCount") + 1);
 
