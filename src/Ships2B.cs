@@ -124,7 +124,7 @@ void LowerCount()
 //Check if Ninja has died.
 public void OnCollisionEnter2D(Collision2D Col) 
 {
- if (Col.gameObject.name == "Arm2")//Ninja Arm 2
+ if (Col.gameObject.name == "Arm2" && animShip2B.speed == 1)//Ninja Arm 2
  {
  if(PlayerPrefs.GetInt("Sound") == 1) {Smashed.Play();}
  

@@ -124,7 +124,7 @@ void LowerCount()
 //Check if Ninja has died.
 public void OnCollisionEnter2D(Collision2D Col) 
 {
- if (Col.gameObject.name == "Arm3")//Ninja Arm 3
+ if (Col.gameObject.name == "Arm3" && animShip3B.speed == 1)//Ninja Arm 3
  {
  if(PlayerPrefs.GetInt("Sound") == 1) {Smashed.Play();}
  

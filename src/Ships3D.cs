@@ -50,14 +50,16 @@ public class Ships3D : MonoBehaviour
 		this.S3D.renderer.material.color = Color.white;
 		this.S3D.collider2D.enabled = true;
 		base.Invoke("Fire3DGo", 4f);
-		// The repeating Cannon call is never cancelled here; it stays silent once Health3D is
+		// The repeating Cannon call is cancelled in Ship3DEnd; it stays silent once Health3D is
 		// zero.
+		base.CancelInvoke("Cannon");
 		base.InvokeRepeating("Cannon", 4f, 1.96f);
 	}
 
 	public void Ship3DEnd()
 	{
 		this.Ship3D = false;
+		base.CancelInvoke("Cannon");
 		base.Invoke("LowerCount", 0.1f);
 	}
 
@@ -98,7 +100,7 @@ public class Ships3D : MonoBehaviour
 
 	public void OnCollisionEnter2D(Collision2D Col)
 	{
-		if (Col.gameObject.name == "Arm3")
+		if (Col.gameObject.name == "Arm3" && this.Health3D > 0)
 		{
 			// Zeroing health stops both the pending Fire3DGo and the cannon sound.
 			this.Health3D = 0;

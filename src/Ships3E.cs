@@ -67,6 +67,7 @@ public class Ships3E : MonoBehaviour {
 		Invoke("Fire3E1Go", 10.5f);
 		Invoke("Fire3E2Go", 11f);
 		Invoke("Fire3E3Go", 11.5f);
+		CancelInvoke("Cannon");
 		InvokeRepeating("Cannon", 10.5f, 2.65f);
 		InvokeRepeating("Cannon", 11f, 2.65f);
 		InvokeRepeating("Cannon", 11.5f, 2.65f);
@@ -76,6 +77,7 @@ public class Ships3E : MonoBehaviour {
 	public void Ship3EEnd () {
 		
 		Ship3E = false;
+		CancelInvoke("Cannon");
 		Invoke("LowerCount", 0.1f);
 		
 	}
@@ -126,7 +128,7 @@ public class Ships3E : MonoBehaviour {
 	public void OnCollisionEnter2D (Collision2D Col) {
 
 		// Health only reaches 0 from exactly 1, so the sinking sequence runs on the fifth hit.
-		if (Col.gameObject.name == "Arm3") {
+		if (Col.gameObject.name == "Arm3" && Health3E > 0) {
 			Health3E--;			
 			Invoke("Ship3EHit1", 0);
 			Invoke("Ship3EHit2", 0.2f);
@@ -153,7 +155,7 @@ public class Ships3E : MonoBehaviour {
 			}
 		}
 
-		if (Col.gameObject.name == "Nuke") {
+		if (Col.gameObject.name == "Nuke" && Health3E > 0) {
 			if (PlayerPrefs.GetInt("Sound") == 1) {
 				Inked.Play();
 			}

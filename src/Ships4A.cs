@@ -51,11 +51,13 @@ public class Ships4A : MonoBehaviour
 		Invoke("Fire4AGo", 7.5f);
 		Invoke ("Collider", 3.33f);
 
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 7.5f, 1.96f);
 	}
 	
 	public void Ship4AEnd (){
 		Ship4A = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 	

@@ -48,11 +48,13 @@ public class Ships8A : MonoBehaviour
 		Invoke("Fire8AGo", 7.5f);
 		Invoke ("Collider", 3.33f);
 		
+		CancelInvoke ("Cannon");
 		InvokeRepeating ("Cannon", 7.5f, 1.96f);
 	}
 	
 	public void Ship8AEnd (){
 		Ship8A = false;
+		CancelInvoke ("Cannon");
 		Invoke ("LowerCount", 0.1f);
 	}
 	
