@@ -45,14 +45,13 @@ public static class Play
 	{
 		int level = Application.loadedLevel;
 		var said = new System.Text.StringBuilder();
-		bool left = false;
 		for (float t = 0; t < seconds && Application.loadedLevel == level; t += 0.1f)
 		{
-			// A card stops time until a tap; after the win, one tap on the prompt leaves.
+			// A card stops time until a tap; after the win, a tap on the prompt leaves, and the player
+			// taps on while it shows.
 			bool prompt = Game.Int("Victory") == 1 && (bool)Game.Param("animTap", "TouchEnabled");
 			if (prompt && !leave) break;
-			if (Time.timeScale == 0 || (prompt && !left)) said.Append(game.Do("tap"));
-			left |= prompt;
+			if (Time.timeScale == 0 || prompt) said.Append(game.Do("tap"));
 			foreach (var ship in Engine.Scripts.Where(s => s.tag == "Ship" && Sailing(s) && s.collider2D.enabled).ToList())
 				said.Append(game.Do("hit " + ship.name + " Arm" + ship.GetType().Name[5]));
 			said.Append(game.Do("wait 0.08"));

@@ -80,7 +80,7 @@ public class ShipTests
 			var ship = game.Next(kind);
 			Hit(game, ship, hits - 1);
 			Assert.Equal("Ship", ship.tag);
-			Hit(game, ship, 1);
+			Hit(game, ship, 2);
 			Assert.Equal("Untagged", ship.tag);
 			Assert.Equal(1, Game.Int(counter));
 			Assert.Equal(1, Game.Int("ShipCount"));

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -193,11 +194,13 @@ public class CostumeTests
 	{
 		// 3StarCount is the total saved on the last visit; the bars read it before it is summed again.
 		var prefs = new System.Collections.Generic.List<(string, object)> { ("3StarCount", 3), ("FB", 1) };
-		for (int n = 1; n <= 15; n++) prefs.Add(("Stars" + n, 3));
+		foreach (int n in Enumerable.Range(1, 15).Concat(Enumerable.Range(46, 15))) prefs.Add(("Stars" + n, 3));
 		for (int n = 1; n <= 3; n++) prefs.Add(("3Stars" + n, 1));
 		new Game(prefs.ToArray()).AtMainMenu().Do("click btnCostume\nwait 0.5");
 		Assert.True(Open(3) && Open(6) && Open(16));
 		Assert.False(Open(4) || Open(7) || Open(17));
+		// Terminator takes three stars on 46–60; Demon on all sixty.
+		Assert.True(Open(19) && !Open(20));
 		Assert.Equal(60f, (float)Game.Param("animCount4", "4Count"), 3);
 		Assert.Equal(15f, (float)Game.Param("animCount5", "5Count"), 3);
 		Assert.Equal(100f, (float)Game.Param("animCount6", "6Count"), 3);

@@ -109,8 +109,10 @@ public class InkTests
 		var game = Levels.Level(32);
 		var bomber = game.Next("8C");
 		game.Do("wait 3.4\nclick Head\nclick Head\nhit " + bomber.name + " Nuke\nwait 1");
+		game.Do("hit " + bomber.name + " Arm8\nwait 0.3\nhit " + bomber.name + " Arm8\nwait 0.3\nhit " + bomber.name + " Arm8\nwait 1");
 		Assert.Equal("Inked", bomber.tag);
 		Assert.Equal(1, Game.Int("InkedCount"));
+		Assert.Equal(0, Game.Int("BomberShips"));
 	}
 }
 

@@ -22,11 +22,13 @@ public class TutorialTests
 		Assert.Equal(4, Step());
 		game.Do("swipe 30 100\nwait 1.7");
 		Assert.Equal(5, Step());
-		game.Do("tap\nwait 4\ntap\nwait 0.1");
+		game.Do("tap\nwait 0.1");
 		Assert.Equal(6, Step());
 		game.Do("click Head\nclick Head\nwait 3.2");
 		Assert.Equal(7, Step());
-		game.Do("tap\nwait 3.1\ntap\nwait 3.1");
+		game.Do("tap\nwait 3.1\nclick Head\nclick Head\nwait 1.6");
+		Assert.Equal(8, Step());
+		game.Do("wait 1.5\ntap\nwait 3.1");
 		Assert.Equal(0, Game.Int("TutorialComplete"));
 		Assert.Equal("scene 5\n", game.Do("tap\nwait 0.3"));
 		Assert.Equal(1, Game.Int("TutorialComplete"));
