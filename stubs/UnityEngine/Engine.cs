@@ -92,7 +92,7 @@ namespace UnityEngine
 			calls.Add(new Call { Script = script, Method = method, Due = now + delay, Rate = rate, Frame = frame, Seq = sequence++ });
 		}
 
-		/// <summary>Whether the script has an invoke still to run.</summary>
+		/// <summary>Whether the script has an invoke still to run, of the named method when one is given.</summary>
 		public static bool HasInvoke(MonoBehaviour script, string method = null) { return calls.Any(c => c.Script == script && (method == null || c.Method == method)); }
 
 		internal static void Cancel(MonoBehaviour script, string method) { calls.RemoveAll(c => c.Script == script && c.Method == method); }
