@@ -182,6 +182,9 @@ public class LevelSelectTests
 		Assert.Equal(true, Game.Param("animNewArrow", "NewCostume"));
 		game.Do("click btnCostume\nwait 0.5\nclick btnLevels\nwait 0.5");
 		Assert.Equal(false, Game.Param("animNewArrow", "NewCostume"));
+		// Three stars on 46–60 open Rock and Terminator; Angel and Demon take all sixty levels.
+		new Game(Enumerable.Range(46, 15).Select(n => ("Stars" + n, (object)3)).ToArray()).AtLevelSelect();
+		Assert.Equal((1, 0, 1, 0), (Game.Int("Unlocked14"), Game.Int("Unlocked15"), Game.Int("Unlocked19"), Game.Int("Unlocked20")));
 	}
 }
 
@@ -199,8 +202,8 @@ public class CostumeTests
 		new Game(prefs.ToArray()).AtMainMenu().Do("click btnCostume\nwait 0.5");
 		Assert.True(Open(3) && Open(6) && Open(16));
 		Assert.False(Open(4) || Open(7) || Open(17));
-		// Terminator takes three stars on 46–60; Demon on all sixty.
-		Assert.True(Open(19) && !Open(20));
+		// Rock and Terminator take stars on 46–60; Angel and Demon on all sixty.
+		Assert.True(Open(14) && !Open(15) && Open(19) && !Open(20));
 		Assert.Equal(60f, (float)Game.Param("animCount4", "4Count"), 3);
 		Assert.Equal(15f, (float)Game.Param("animCount5", "5Count"), 3);
 		Assert.Equal(100f, (float)Game.Param("animCount6", "6Count"), 3);

@@ -487,9 +487,18 @@ public class CostumeMenu : MonoBehaviour {
 			Percent14.renderer.enabled = true;
 		}
 		
-		// This block uses the same condition as the Rock costume above, on levels 46–60. Star1 is
-		// shown only while this costume is locked.
-		if(PlayerPrefs.GetInt("Stars46")>0 && PlayerPrefs.GetInt("Stars47")>0 && PlayerPrefs.GetInt("Stars48")>0 && PlayerPrefs.GetInt("Stars49")>0 && PlayerPrefs.GetInt("Stars50")>0
+		// This block needs at least one star on every level from 1 to 60. Star1 is shown only
+		// while this costume is locked.
+		if(PlayerPrefs.GetInt("Stars1")>0 && PlayerPrefs.GetInt("Stars2")>0 && PlayerPrefs.GetInt("Stars3")>0 && PlayerPrefs.GetInt("Stars4")>0 && PlayerPrefs.GetInt("Stars5")>0
+				   && PlayerPrefs.GetInt("Stars6")>0 && PlayerPrefs.GetInt("Stars7")>0 && PlayerPrefs.GetInt("Stars8")>0 && PlayerPrefs.GetInt("Stars9")>0 && PlayerPrefs.GetInt("Stars10")>0
+				   && PlayerPrefs.GetInt("Stars11")>0 && PlayerPrefs.GetInt("Stars12")>0 && PlayerPrefs.GetInt("Stars13")>0 && PlayerPrefs.GetInt("Stars14")>0 && PlayerPrefs.GetInt("Stars15")>0
+				   && PlayerPrefs.GetInt("Stars16")>0 && PlayerPrefs.GetInt("Stars17")>0 && PlayerPrefs.GetInt("Stars18")>0 && PlayerPrefs.GetInt("Stars19")>0 && PlayerPrefs.GetInt("Stars20")>0
+				   && PlayerPrefs.GetInt("Stars21")>0 && PlayerPrefs.GetInt("Stars22")>0 && PlayerPrefs.GetInt("Stars23")>0 && PlayerPrefs.GetInt("Stars24")>0 && PlayerPrefs.GetInt("Stars25")>0
+				   && PlayerPrefs.GetInt("Stars26")>0 && PlayerPrefs.GetInt("Stars27")>0 && PlayerPrefs.GetInt("Stars28")>0 && PlayerPrefs.GetInt("Stars29")>0 && PlayerPrefs.GetInt("Stars30")>0
+				   && PlayerPrefs.GetInt("Stars31")>0 && PlayerPrefs.GetInt("Stars32")>0 && PlayerPrefs.GetInt("Stars33")>0 && PlayerPrefs.GetInt("Stars34")>0 && PlayerPrefs.GetInt("Stars35")>0
+				   && PlayerPrefs.GetInt("Stars36")>0 && PlayerPrefs.GetInt("Stars37")>0 && PlayerPrefs.GetInt("Stars38")>0 && PlayerPrefs.GetInt("Stars39")>0 && PlayerPrefs.GetInt("Stars40")>0
+				   && PlayerPrefs.GetInt("Stars41")>0 && PlayerPrefs.GetInt("Stars42")>0 && PlayerPrefs.GetInt("Stars43")>0 && PlayerPrefs.GetInt("Stars44")>0 && PlayerPrefs.GetInt("Stars45")>0
+				   && PlayerPrefs.GetInt("Stars46")>0 && PlayerPrefs.GetInt("Stars47")>0 && PlayerPrefs.GetInt("Stars48")>0 && PlayerPrefs.GetInt("Stars49")>0 && PlayerPrefs.GetInt("Stars50")>0
 				   && PlayerPrefs.GetInt("Stars51")>0 && PlayerPrefs.GetInt("Stars52")>0 && PlayerPrefs.GetInt("Stars53")>0 && PlayerPrefs.GetInt("Stars54")>0 && PlayerPrefs.GetInt("Stars55")>0
 				   && PlayerPrefs.GetInt("Stars56")>0 && PlayerPrefs.GetInt("Stars57")>0 && PlayerPrefs.GetInt("Stars58")>0 && PlayerPrefs.GetInt("Stars59")>0 && PlayerPrefs.GetInt("Stars60")>0){
 			Head15.renderer.material.color = new Color32(255, 255, 255, 255);
